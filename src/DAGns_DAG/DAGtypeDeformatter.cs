@@ -1,0 +1,274 @@
+namespace DAGns_DAG
+{
+	using DAGns_LIB;
+
+	// read types sent by remote formatter
+	internal class DAGtypeDeformatter: DAGstream
+	{
+		// process primitive type metainformation
+		protected void readPrimitive(DAGdyn_namespace nsp, DAGkWkt typeKind)
+		{
+			ReadInt32();
+			int minsize = ReadInt32();			
+			int maxsize = ReadInt32();
+			new DAGdyn_primitive(nsp, typeKind, minsize, maxsize);
+		}
+
+		// process metainformation for enumeration and set type
+		protected void readEnumOrSet(DAGdyn_namespace nsp, bool doEnum)
+		{
+			ReadInt32();			// not checked
+			int minsize = ReadInt32();			
+			int maxsize = ReadInt32();			
+			int itemCount = ReadInt32();			
+			int valSize = ReadInt32();			
+
+			DAGdyn_enumset ets;
+			if (doEnum == true)
+				ets = new DAGdyn_enum(nsp, minsize, maxsize, itemCount, valSize);
+			else
+				ets = new DAGdyn_set(nsp, minsize, maxsize, itemCount, valSize);
+			
+			for (int itm = 0; itm < valSize; itm++)
+			{
+				DAGkWkt kind = (DAGkWkt)ReadInt32();
+				int nextSeg = ReadSizeNext();
+				if (kind != DAGkWkt.DAGkWireWkt_item)
+				{
+					ets = null;
+					break;
+				}
+
+				ReadInt32();
+				int nameOfs = ReadInt32();			
+				int value_bit = ReadInt32();
+				long value = ReadInt64();			
+
+				new DAGdyn_item(ets, nameOfs, value_bit, value);
+				Position(nextSeg);
+			}
+		}
+
+		// process metainformation for structure type
+		protected void readStructure(DAGdyn_namespace nsp)
+		{
+			ReadInt32();	// not checked
+			int minsize = ReadInt32();			
+			int maxsize = ReadInt32();			
+			int valueCount = ReadInt32();			
+			int tableSize = ReadInt32();			
+
+			DAGdyn_structure ets = new DAGdyn_structure(nsp, minsize, maxsize, valueCount, tableSize);
+			
+			for (int vli = 0; vli < tableSize; vli++)
+			{
+				DAGkWkt kind = (DAGkWkt)ReadInt32();
+				int nextSeg = ReadSizeNext();
+				if (kind != DAGkWkt.DAGkWireWkt_value)
+				{
+					ets = null;
+					break;
+				}
+
+				ReadInt32();
+				int nameOfs = ReadInt32();	
+				int typeKind = ReadInt32();
+				int typeOfs = ReadInt32();
+				int encOfs = ReadInt32();		
+				int encSize = ReadInt32();		
+
+				new DAGdyn_value(ets, nameOfs, typeKind, typeOfs, encOfs, encSize);
+
+				Position(nextSeg);
+			}
+		}
+
+		// process metainformation for class type
+		protected void readClass(DAGdyn_namespace nsp)
+		{
+			ReadInt32();	// not checked
+			int minsize = ReadInt32();			
+			int maxsize = ReadInt32();			
+			int valueCount = ReadInt32();			
+			int tableSize = ReadInt32();			
+
+			DAGdyn_class ets = new DAGdyn_class(nsp, minsize, maxsize, valueCount, tableSize);
+			
+			for (int vli = 0; vli < tableSize; vli++)
+			{
+				DAGkWkt kind = (DAGkWkt)ReadInt32();	// used
+				int nextSeg = ReadSizeNext();
+				if (kind != DAGkWkt.DAGkWireWkt_property && kind != DAGkWkt.DAGkWireWkt_method)
+				{
+					ets = null;
+					break;
+				}
+
+				ReadInt32();
+				int nameOfs = ReadInt32();	
+				int typeKind = ReadInt32();
+				int typeOfs = ReadInt32();
+
+				switch (kind)
+				{
+					case DAGkWkt.DAGkWireWkt_property:
+					{
+						int encOfs = ReadInt32();		
+						int encSize = ReadInt32();		
+						new DAGdyn_property(ets, nameOfs, typeKind, typeOfs, encOfs, encSize);
+					} break;
+				
+					case DAGkWkt.DAGkWireWkt_method:
+					{
+						int parmCount = ReadInt32();		
+						int metType = ReadInt32();	
+						int methodTableSize = ReadInt32();		
+
+                        DAGdyn_method ety = new DAGdyn_method(ets, nameOfs, typeKind, typeOfs, parmCount, metType, methodTableSize);
+						for (int vpi = 0;vpi < parmCount; vpi++)
+						{
+							DAGkWkt parKind = (DAGkWkt)ReadInt32();
+							int parmSeg = ReadSizeNext();
+							if (parKind != DAGkWkt.DAGkWireWkt_parameter)
+							{
+								ety = null;
+								break;
+							}
+
+                            ReadInt32();
+                            nameOfs = ReadInt32();
+                            typeKind = ReadInt32();
+                            typeOfs = ReadInt32();
+
+                            int encSize = ReadInt32();
+                            new DAGdyn_parameter(ety, nameOfs, typeKind, typeOfs, encSize);
+							Position(parmSeg);
+						}
+					} break;
+				}
+
+				Position(nextSeg);
+			}
+		}
+
+		// process metainformation for name table
+		protected void readNames(out string[] table)
+		{
+			DAGeOperation op = (DAGeOperation)ReadInt32();
+			if (op != DAGeOperation.DAGkOpNameTable)
+				DAGlib.DAGFaultf("DAGtypeDeformatter::names: expected DAGkOpNameTable but got {0}", op);
+
+			ReadInt32();	// length of names section in transit
+			ReadInt32();	// length of names section in memory
+
+            int numNames = ReadInt32();	// number of names in the table
+            if (numNames < 0 || numNames > (int)DAGeCoderConstants.DAGkCoderStreamMaxSize)
+                DAGlib.DAGFaultf("DAGtypeDeformatter::names: name count {0} out of range", numNames);
+            table = new string[numNames];
+
+			for (int unm = 0;unm < numNames; unm++)
+			{
+				int nameSize = ReadInt32();
+				if (nameSize < 0 || nameSize > (int)DAGeCoderConstants.DAGkCoderStreamMaxSize)
+					DAGlib.DAGFaultf("DAGtypeDeformatter::names: name size {0} out of range", nameSize);
+				char[] cbufr = new char[nameSize];
+				for (int chr = 0; chr < nameSize; chr++)
+					cbufr[chr] = (char)ReadInt8();
+				table[unm] = new string(cbufr, 0, nameSize);
+			}
+		}
+
+		// public ctor
+		public DAGtypeDeformatter()
+		{
+		}
+
+		// process type initialize info message
+		public void ReadInit(out bool typeinp, out bool typeoutp)
+		{
+			DAGeOperation op = (DAGeOperation)ReadInt32();
+			if (op != DAGeOperation.DAGkOpInitialize)
+				DAGlib.DAGFaultf("DAGtypeDeformatter::ReadInit: expected kWireOpInitialize but got {0}", op);
+
+			int nxtmsg = ReadSizeNext();
+
+			DAGeCoderConstants constants = (DAGeCoderConstants)ReadInt32();
+			typeinp = ((constants & DAGeCoderConstants.DAGkCoderStringBytes) != 0);
+			typeoutp = ((constants & DAGeCoderConstants.DAGkCoderStringWords) != 0);
+
+			Position(nxtmsg);
+		}
+
+
+		// process type description message
+		public void ReadTypes(DAGdynabase tybase)
+		{
+			readNames(out tybase.m_nametable);
+
+			DAGeOperation op = (DAGeOperation)ReadInt32();
+			if (op != DAGeOperation.DAGkOpTypeTree)
+				DAGlib.DAGFaultf("DAGtypeDeformatter::ReadTypes: expected DAGkOpTypeTree but got {0}", op);
+
+			int nextMsg = ReadSizeNext();
+
+			ReadInt32();	// lengths are informational only
+			int nameCount = ReadInt32();
+			tybase.resetns(nameCount);
+			for (int ns = 0; ns < nameCount; ns++)
+			{
+				DAGkWkt kind = (DAGkWkt)ReadInt32();
+				int nextSeg = ReadSizeNext();
+				if (kind == DAGkWkt.DAGkWireWkt_namespace)
+				{
+					ReadInt32();	// nameofs not used
+					int namespaceID = ReadInt32();
+					int typeCount = ReadInt32();
+					DAGdyn_namespace nspy = new DAGdyn_namespace(tybase, namespaceID, typeCount);
+					tybase.addns(nspy);
+					for (int ty = 0; ty < typeCount; ty++)
+					{
+						DAGkWkt type = (DAGkWkt)ReadInt32();
+						int nextType = ReadSizeNext();
+						switch (type)
+						{
+							case DAGkWkt.DAGkWireWkt_undefined:
+							case DAGkWkt.DAGkWireWkt_boolean:
+							case DAGkWkt.DAGkWireWkt_integer:
+							case DAGkWkt.DAGkWireWkt_float:
+							case DAGkWkt.DAGkWireWkt_character:
+							case DAGkWkt.DAGkWireWkt_string:
+							case DAGkWkt.DAGkWireWkt_date:
+							case DAGkWkt.DAGkWireWkt_duration:
+							case DAGkWkt.DAGkWireWkt_data:
+							case DAGkWkt.DAGkWireWkt_enumeration:
+							case DAGkWkt.DAGkWireWkt_set:
+								readPrimitive(nspy, type);
+								break;
+
+							case DAGkWkt.DAGkWireWkt_anenumeration:
+								readEnumOrSet(nspy, true);
+								break;
+
+							case DAGkWkt.DAGkWireWkt_aset:
+								readEnumOrSet(nspy, false);
+								break;
+
+							case DAGkWkt.DAGkWireWkt_structure:
+								readStructure(nspy);
+								break;
+
+							case DAGkWkt.DAGkWireWkt_class:
+								readClass(nspy);
+								break;
+						}
+						Position(nextType);
+					}
+				}
+				
+				Position(nextSeg);
+			}
+
+			Position(nextMsg);
+		}
+	}
+}
