@@ -126,7 +126,7 @@ public void Read(byte[] data, int offset, int size) {
 
 // read 16-bit wide unicode string, length unit is bytes
 public String ReadString(int length) {
-  if (uniEncoder == null) uniEncoder = new UnicodeEncoding();
+  if (uniEncoder == null) uniEncoder = new UnicodeEncoding(true, false);
   int orig = m_mark;
   Advance(length);
   return uniEncoder.GetString(m_buffer, orig, length);
@@ -219,8 +219,8 @@ public void Write(byte[] data, int offset, int size) {
 
 // write 16-bit unicode encoding of str
 public void WriteString(String str) {
-  // The static encoder is shared with ReadString; when created here it is big-endian with no byte
-  // order mark.
+  // The static encoder is shared with ReadString; whichever creates it makes it big-endian with no
+  // byte order mark.
   if (uniEncoder == null) uniEncoder = new UnicodeEncoding(true, false);
   int length = uniEncoder.GetByteCount(str);
   if ((m_bufsize - m_mark) < length)

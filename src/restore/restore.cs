@@ -102,6 +102,12 @@ namespace restore {
 			}
 		}//end GetClass
 	}//end TreeNode
+	/// <summary>
+	/// Image kinds of tree entries; the value becomes TreeNode.NodeType.
+	/// </summary>
+	public class TreeModel {
+		public enum ImageType { File = TreeNode.kNodeIsFile, Folder = TreeNode.kNodeIsFolder }
+	}//end TreeModel
 	public class RetroTree {
 		RetroConnect rcon;
 		public int numselected;
@@ -224,6 +230,7 @@ namespace DAGns_DAG {
 		DAGkCoderInitOpRequestConnect = 1,
 		DAGkCoderInitOpRespondAccept = 101,
 		DAGkCoderInitOpRespondReject = 102,
+		DAGkCoderInitOpFail = 103,
 		/// <summary>
 		/// 1 &lt;&lt; 24 is 16,777,216.
 		/// </summary>
@@ -298,4 +305,23 @@ namespace DAGns_DAG {
 		DAGkWireWkt_method,
 		DAGkWireWkt_parameter
 	}//end DAGkWkt
+	/// <summary>
+	/// Kind codes of the type-exchange records, the DAGeOperation and DAGkWkt values that
+	/// DAGtypeDeformatter reads them back as.
+	/// </summary>
+	public enum DAGkDynaTypes {
+		DAGkDynaNames = DAGeOperation.DAGkOpNameTable,
+		DAGkDynaTypes = DAGeOperation.DAGkOpTypeTree,
+		DAGkDynaInit = DAGeOperation.DAGkOpInitialize,
+		DAGkDynaNS = DAGkWkt.DAGkWireWkt_namespace,
+		DAGkDynaEnum = DAGkWkt.DAGkWireWkt_anenumeration,
+		DAGkDynaSet = DAGkWkt.DAGkWireWkt_aset,
+		DAGkDynaStruct = DAGkWkt.DAGkWireWkt_structure,
+		DAGkDynaClass = DAGkWkt.DAGkWireWkt_class,
+		DAGkDynaItem = DAGkWkt.DAGkWireWkt_item,
+		DAGkDynaValue = DAGkWkt.DAGkWireWkt_value,
+		DAGkDynaProp = DAGkWkt.DAGkWireWkt_property,
+		DAGkDynaMethod = DAGkWkt.DAGkWireWkt_method,
+		DAGkDynaParam = DAGkWkt.DAGkWireWkt_parameter
+	}//end DAGkDynaTypes
 }//end DAGns_DAG
