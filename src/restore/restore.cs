@@ -140,7 +140,7 @@ namespace restore {
 		}//end SetSelect
 		public int CountSelected() {
 			// While a search is active, only the first found node is counted, not the root.
-			if (foundListRoot != null && foundListRoot.Children[0] != null)
+			if (foundListRoot != null && foundListRoot.Children.Length > 0 && foundListRoot.Children[0] != null)
 				return (int)rcon.GetCountSelected(foundListRoot.Children[0]);
 			return (int)rcon.GetCountSelected(root);
 		}//end CountSelected
