@@ -109,8 +109,8 @@ namespace restore
 					curPage = utility.currentPageNo();
 					titleStr = rmloc.GetString("title");
 					headerStr = utility.contentHeader();
-					contentStr = utility.getContents();
 					backupContactStr = utility.backupContactInfo();
+					contentStr = utility.getContents();
 				}
 			}
 			catch(Exception e)
