@@ -62,16 +62,16 @@ namespace restore.Tests
             int[] expected = { RetroConnect.kClientOff, RetroConnect.kClientReserved, RetroConnect.kClientExclusive,
                                RetroConnect.kClientReadOnly, RetroConnect.kClientNotLoggedIn };
             RetroConnect rc = Start(t => t + string.Concat(flags.Select((f, i) =>
-                "\n[client Flagged" + i + "]\naddress=10.0.0." + i + "\nflags=" + f + "\n")));
+                "\n[client Flagged" + i + "]\naddress=127.0.1." + i + "\nflags=" + f + "\n")));
 
             Assert.Equal("Workstation", rc.GetCurrentClient("127.0.0.1"));
             Assert.Equal(RetroConnect.kClientReady, rc.GetStatus("127.0.0.1"));
-            Assert.Equal("", rc.GetCurrentClient("10.9.9.9"));
-            Assert.Equal(RetroConnect.kClientNotFound, rc.GetStatus("10.9.9.9"));
+            Assert.Equal("", rc.GetCurrentClient("127.0.0.99"));
+            Assert.Equal(RetroConnect.kClientNotFound, rc.GetStatus("127.0.0.99"));
             for (int i = 0; i < flags.Length; i++)
             {
-                Assert.Equal("", rc.GetCurrentClient("10.0.0." + i));
-                Assert.Equal(expected[i], rc.GetStatus("10.0.0." + i));
+                Assert.Equal("", rc.GetCurrentClient("127.0.1." + i));
+                Assert.Equal(expected[i], rc.GetStatus("127.0.1." + i));
             }
             Assert.Equal(new[] { "Flagged0", "Flagged1", "Flagged2", "Flagged3", "Flagged4", "Laptop", "Workstation" }, rc.GetClients());
             Assert.Equal(1, rc.GetProgOptVal("Ecir"));
