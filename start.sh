@@ -44,7 +44,12 @@ for _ in $(seq 60); do
   sleep 0.5
 done
 
-echo "Restore wizard: http://127.0.0.1:8080/index.aspx   (admin view: http://127.0.0.1:8080/index.aspx?admin)"
-echo "Logs in $run/logs. Press Ctrl-C to stop."
+running=1
+for p in "${pids[@]}"; do kill -0 "$p" 2>/dev/null || running=0; done
+if [ "$running" = 1 ]; then
+  echo "Restore wizard: http://127.0.0.1:8080/index.aspx   (admin view: http://127.0.0.1:8080/index.aspx?admin)"
+  echo "Logs in $run/logs. Press Ctrl-C to stop."
+fi
 wait -n "${pids[@]}" || true
-echo "a process ended; stopping" >&2
+echo "a process ended; stopping all. Last log lines:" >&2
+tail -n 5 "$run"/logs/*.log >&2 || true
