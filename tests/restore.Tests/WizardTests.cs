@@ -169,9 +169,10 @@ namespace restore.Tests
             string snaps = page["contentBox"];
             Assert.True(snaps.IndexOf("2025-03-10_0900") < snaps.IndexOf("2025-03-03_0900"), snaps);
             Assert.Contains("backup-admin@example.com", page["bkup_contact"]);
-            string newest = Regex.Match(snaps, "value=\"([0-9]+:[0-9]+)\"").Groups[1].Value;
+            string older = Regex.Matches(snaps, "value=\"([0-9]+:[0-9]+)\"")[1].Groups[1].Value;
 
-            page = v.Post("action=nextbtn&curPage=2&snapselect=" + newest);
+            // as wizard.js posts the choice: the form field and the wizard's state variable
+            page = v.Post("action=nextbtn&curPage=2&snapselect=" + older + "&cur_snap=" + older);
             Assert.Equal("3", page["curPage"]);
             Assert.Equal("true", page["nextDisabled"]);
             Assert.Contains("Documents", page["contentBox"]);
@@ -209,7 +210,7 @@ namespace restore.Tests
             Assert.Equal(Text.GetString("finished-head"), page["content_header"]);
             string restored = boot + Text.GetString("custom-restore-path");
             Assert.Contains(restored, page["contentBox"]);
-            Assert.Equal(File.ReadAllText(Path.Combine(SampleCatalog(), "Workstation", "2025-03-10_0900", "Documents", "notes.txt")),
+            Assert.Equal(File.ReadAllText(Path.Combine(SampleCatalog(), "Workstation", "2025-03-03_0900", "Documents", "notes.txt")),
                 File.ReadAllText(Path.Combine(restored, "Documents", "notes.txt")));
             Assert.True(File.Exists(Path.Combine(restored, "todo.txt")));
             Assert.False(Directory.Exists(Path.Combine(restored, "Pictures")));
