@@ -18,7 +18,7 @@ namespace restore.Tests
         readonly string tmp = Path.Combine(Path.GetTempPath(), "engine-tests-" + Guid.NewGuid().ToString("N"));
         readonly List<EngineServer> servers = new List<EngineServer>();
 
-        static string SampleCatalog()
+        internal static string SampleCatalog()
         {
             for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
                 if (Directory.Exists(Path.Combine(d.FullName, "stubs", "engine", "catalog")))
@@ -26,7 +26,7 @@ namespace restore.Tests
             throw new DirectoryNotFoundException("stubs/engine/catalog");
         }
 
-        static void CopyTree(string src, string dst)
+        internal static void CopyTree(string src, string dst)
         {
             Directory.CreateDirectory(dst);
             foreach (string f in Directory.GetFiles(src))

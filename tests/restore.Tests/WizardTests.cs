@@ -98,29 +98,12 @@ namespace restore.Tests
             }
         }
 
-        static string SampleCatalog()
-        {
-            for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
-                if (Directory.Exists(Path.Combine(d.FullName, "stubs", "engine", "catalog")))
-                    return Path.Combine(d.FullName, "stubs", "engine", "catalog");
-            throw new DirectoryNotFoundException("stubs/engine/catalog");
-        }
-
-        static void CopyTree(string src, string dst)
-        {
-            Directory.CreateDirectory(dst);
-            foreach (string f in Directory.GetFiles(src))
-                File.Copy(f, Path.Combine(dst, Path.GetFileName(f)));
-            foreach (string d in Directory.GetDirectories(src))
-                CopyTree(d, Path.Combine(dst, Path.GetFileName(d)));
-        }
-
         /// <summary>Starts the engine on a copy of the sample catalog and points the wizard at it.</summary>
         void Engine(Func<string, string> edit = null)
         {
             if (server != null) server.Stop();
             string cat = Path.Combine(tmp, "catalog-" + Guid.NewGuid().ToString("N"));
-            CopyTree(SampleCatalog(), cat);
+            EngineTests.CopyTree(EngineTests.SampleCatalog(), cat);
             string ini = Path.Combine(cat, "engine.ini");
             string text = File.ReadAllText(ini).Replace("/tmp/restore-wizard", Path.Combine(tmp, "boot")).Replace("CopyPauseMs=200", "CopyPauseMs=20");
             File.WriteAllText(ini, edit == null ? text : edit(text));
@@ -210,7 +193,7 @@ namespace restore.Tests
             Assert.Equal(Text.GetString("finished-head"), page["content_header"]);
             string restored = boot + Text.GetString("custom-restore-path");
             Assert.Contains(restored, page["contentBox"]);
-            Assert.Equal(File.ReadAllText(Path.Combine(SampleCatalog(), "Workstation", "2025-03-03_0900", "Documents", "notes.txt")),
+            Assert.Equal(File.ReadAllText(Path.Combine(EngineTests.SampleCatalog(), "Workstation", "2025-03-03_0900", "Documents", "notes.txt")),
                 File.ReadAllText(Path.Combine(restored, "Documents", "notes.txt")));
             Assert.True(File.Exists(Path.Combine(restored, "todo.txt")));
             Assert.False(Directory.Exists(Path.Combine(restored, "Pictures")));
