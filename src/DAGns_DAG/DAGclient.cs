@@ -102,6 +102,7 @@ private void Disconnect() {
      m_channel.Disconnect();
      m_channel = null;
    }
+   m_connected = false;
 }
 
 private bool IsConnected() {

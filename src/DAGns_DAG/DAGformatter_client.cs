@@ -17,7 +17,7 @@ public void Encode_constructor_start(int consID, int nargs) {
 }
 
 public void Encode_DAGfieldref(DAGfieldref reff, int adj) {
-  WriteInt32(m_translator.TypeXlateOut(reff.m_tID));
+  WriteInt32(reff.m_tID);
   WriteInt32(reff.m_objID);
   // adj lets the caller append links after the chain, and the count includes them.
   WriteInt32(reff.m_chaincount+adj);

@@ -336,7 +336,7 @@ namespace DAGns_DAG
         {
             if (remoteTID == 0) return 0;
 
-            int localTID = (int)typeDictIn[remoteTID];
+            int localTID = (typeDictIn[remoteTID] as int?) ?? 0;
             // remote meta is locally unknown -- this is an internal error...
             if (localTID == 0)
                 DAGlib.DAGFaultf("DAGtranslator.TypeXlateIn: remote type {0} is unknown locally",remoteTID);
@@ -345,7 +345,7 @@ namespace DAGns_DAG
         public int TypeXlateOut(int localTID)
         {
             if (localTID == 0) return 0;
-            int remoteTID = 	(int)typeDictOut[localTID];
+            int remoteTID = 	(typeDictOut[localTID] as int?) ?? 0;
             // local type is remotely unknown -- this is an internal error...
             if (remoteTID == 0)
                 DAGlib.DAGFaultf("DAGtranslator.TypeXlateOut: local type {0} is unknown remotely",localTID);

@@ -58,7 +58,7 @@ public DAGstream(DAGstream source) {
   m_buffer = new byte[m_bufsize];
   m_used = source.m_used;
   m_mark = source.m_mark;
-  System.Buffer.BlockCopy(source.m_buffer, 0, m_buffer, 0, m_mark);
+  System.Buffer.BlockCopy(source.m_buffer, 0, m_buffer, 0, m_used);
 }
 
 public void Reset() {

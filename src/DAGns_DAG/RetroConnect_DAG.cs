@@ -127,7 +127,7 @@ DAG_1d_RTreeObject : DAGproxy
 	{
 		if(_value != null){
 			// local case
-			_value = _rhs;
+			_value = (RTreeObject[])_rhs;
 		} else if (_rhs._value != null) {
 			// local proxy embedding value operator
 			_Set((RTreeObject[])_rhs._value);

@@ -49,6 +49,8 @@ namespace DAGns_DAG
 
 		public override void Connect(DAGaddress address)
 		{
+			m_error = 0;	// a new connection starts with no reply read and no error
+			m_foundReplyID = 0;
 			m_comm.Connect(address);
 		}
 
@@ -108,6 +110,9 @@ namespace DAGns_DAG
                     // exit if our reply has arrived
                     if (m_foundReplyID == reqID)
                     {
+                        // no peer can go on until this reply is read, so none needs the signal now
+                        m_activity.Reset();
+
                         // ignore the reply if it has no length
                         if (m_replyLength != 0)
                         {
@@ -131,7 +136,6 @@ namespace DAGns_DAG
                     }
 
                     // wait for a reply to arrive or error
-                    m_activity.Reset();
                     m_monitor.ReleaseMutex();
                     m_activity.WaitOne();
                     m_monitor.WaitOne();
@@ -157,6 +161,7 @@ namespace DAGns_DAG
             catch (Exception ex)
             {
                 string s = ex.StackTrace;
+                throw;
             }	
 		}
 

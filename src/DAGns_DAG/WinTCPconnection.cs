@@ -69,7 +69,14 @@ using DAGns_LIB;
 			while (true)
 			{
 				int newCount = 0;
-                newCount = m_stream.Read(bptr.buffer, intOffset, byteCount);
+				try
+				{
+					newCount = m_stream.Read(bptr.buffer, intOffset, byteCount);
+				}
+				catch (IOException)	// connection reset: closed as far as the caller is concerned
+				{
+					break;
+				}
 				if (newCount > 0)
 				{
 					if (newCount > byteCount)

@@ -63,7 +63,7 @@ namespace DAGns_DAG
 
       public int Milliseconds()
       {
-         return (int)(System.DateTime.Now.Ticks - m_start) / 10000;
+         return (int)((System.DateTime.Now.Ticks - m_start) / 10000);
       }
 
       public int Seconds()

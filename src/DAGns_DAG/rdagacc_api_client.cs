@@ -154,7 +154,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 		/// no elements are read on the client.
 		/// </summary>
 		public void _Set(DAG_1d_RVolume _rhs) {
-			if (_value != null) _value = _rhs;
+			if (_value != null) _value = (RVolume[])_rhs;
 			else if (_rhs._value != null)
 			  _Set((RVolume[]) (_rhs._value));
 			else {
@@ -232,7 +232,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 		/// request.
 		/// </summary>
 		public void _Set(DAG_1d_RTreeNode _rhs) {
-			if (_value != null) _value = _rhs;
+			if (_value != null) _value = (RTreeNode[])_rhs;
 			else if (_rhs._value != null)
 			  _Set((RTreeNode[]) (_rhs._value));
 			else {
@@ -304,7 +304,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			RObject[] _rhs)
 			{ return new DAG_1d_RObject(_rhs); }
 		public void _Set(DAG_1d_RObject _rhs) {
-			if (_value != null) _value = _rhs;
+			if (_value != null) _value = (RObject[])_rhs;
 			else if (_rhs._value != null)
 			  _Set((RObject[]) (_rhs._value));
 			else {
@@ -375,7 +375,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			RExecutionUnit[] _rhs)
 			{ return new DAG_1d_RExecutionUnit(_rhs); }
 		public void _Set(DAG_1d_RExecutionUnit _rhs) {
-			if (_value != null) _value = _rhs;
+			if (_value != null) _value = (RExecutionUnit[])_rhs;
 			else if (_rhs._value != null)
 			  _Set((RExecutionUnit[]) (_rhs._value));
 			else {
@@ -451,7 +451,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			RRestorePoint[] _rhs)
 			{ return new DAG_1d_RRestorePoint(_rhs); }
 		public void _Set(DAG_1d_RRestorePoint _rhs) {
-			if (_value != null) _value = _rhs;
+			if (_value != null) _value = (RRestorePoint[])_rhs;
 			else if (_rhs._value != null)
 			  _Set((RRestorePoint[]) (_rhs._value));
 			else {
@@ -522,7 +522,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			RExecutionHistory[] _rhs)
 			{ return new DAG_1d_RExecutionHistory(_rhs); }
 		public void _Set(DAG_1d_RExecutionHistory _rhs) {
-			if (_value != null) _value = _rhs;
+			if (_value != null) _value = (RExecutionHistory[])_rhs;
 			else if (_rhs._value != null)
 			  _Set((RExecutionHistory[]) (_rhs._value));
 			else {
@@ -601,7 +601,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 		/// through the RTreeFolder[] _Set as one put, and two bound proxies lead to one assign.
 		/// </summary>
 		public void _Set(DAG_1d_RTreeFolder _rhs) {
-			if (_value != null) _value = _rhs;
+			if (_value != null) _value = (RTreeFolder[])_rhs;
 			else if (_rhs._value != null)
 			  _Set((RTreeFolder[]) (_rhs._value));
 			else {

@@ -191,7 +191,8 @@ namespace restore
 
             try
             {
-                passwdEmpty = (string.Empty != (string)session.GetSessToken(clientName, ""));
+                string sessToken = session.GetSessToken(clientName, "");
+                passwdEmpty = (string.Empty != sessToken && "empty" != sessToken);
             }
             catch (Exception ex)
             {
@@ -268,6 +269,8 @@ namespace restore
                 session.SetPassword(clientName, sessToken, newPword);
 
                 sessToken = session.GetSessToken(clientName, newPword);
+                if (sessToken == "empty")
+                    sessToken = String.Empty;
             }
             catch (Exception ex)
             {
@@ -579,7 +582,8 @@ namespace restore
                     }
                     catch (Exception ex)
                     {
-                        // catches ex == NoexecutionHistory.. while working... didn't check on this yet
+                        // no execution history to show the outcome, e.g. NoexecutionHistory: not a success
+                        status = kRestoreFailed;
                     }
                 }
             }

@@ -51,8 +51,16 @@ namespace restore
 			{
 				cult = "";
 			}
-			Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(cult);
-			Thread.CurrentThread.CurrentUICulture = new CultureInfo(cult);
+			try
+			{
+				Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(cult);
+				Thread.CurrentThread.CurrentUICulture = new CultureInfo(cult);
+			}
+			catch(CultureNotFoundException)
+			{
+				// a language the server doesn't know falls back to the invariant culture
+				Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+			}
 
 			rmloc = new System.Resources.ResourceManager(typeof(WebForm1));
 			rm = new ResourceManager("restore.dontTrans", Assembly.GetExecutingAssembly());

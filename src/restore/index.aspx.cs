@@ -41,8 +41,16 @@ namespace restore
 				(this.Context.Request.UserLanguages.Length>0))
 			{
 				string cult = this.Context.Request.UserLanguages[0];
-				Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(cult);
-				Thread.CurrentThread.CurrentUICulture = new CultureInfo(cult);
+				try
+				{
+					Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(cult);
+					Thread.CurrentThread.CurrentUICulture = new CultureInfo(cult);
+				}
+				catch(CultureNotFoundException)
+				{
+					// a language the server doesn't know falls back to the invariant culture
+					Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+				}
 			}
 
 			rmloc = new System.Resources.ResourceManager(typeof(WebForm1));

@@ -128,19 +128,20 @@ namespace restore {
 			numselected = 0;
 		}//end constructor
 		public TreeNode Scan(string nodeID) {
-			// An unknown ID resolves to root, so scanning with a stale ID scans the root.
+			// An unknown ID, such as a stale one, scans nothing and gives null.
 			TreeNode aNode = FindByID(nodeID);
-			rcon.ScanNode(aNode);
+			if (aNode != null) rcon.ScanNode(aNode);
 			return aNode;
 		}//end Scan
 		public void SetSelect(string nodeID, bool isSelected) {
 			TreeNode aNode = FindByID(nodeID);
+			if (aNode == null) return;
 			rcon.SetSelect(aNode, isSelected);
-			if (isSelected) numselected++;
+			numselected = CountSelected();
 		}//end SetSelect
 		public int CountSelected() {
 			// While a search is active, only the first found node is counted, not the root.
-			if (foundListRoot != null && foundListRoot.Children.Length > 0 && foundListRoot.Children[0] != null)
+			if (foundListRoot != null && foundListRoot.Children != null && foundListRoot.Children.Length > 0 && foundListRoot.Children[0] != null)
 				return (int)rcon.GetCountSelected(foundListRoot.Children[0]);
 			return (int)rcon.GetCountSelected(root);
 		}//end CountSelected
@@ -162,9 +163,7 @@ namespace restore {
 			if (foundListRoot != null && foundListRoot.Children != null)
 				aNode = FindIn(foundListRoot, nodeID);
 			else aNode = FindIn(root, nodeID);
-			// Callers never get null: a missing ID yields root, for example after ClearFind drops
-			// the found list.
-			if (aNode == null) aNode = root;
+			// A missing ID, for example one from a cleared or replaced search, yields null.
 			return aNode;
 		}//end FindByID
 		// Find a node by ID somewhere under aNode

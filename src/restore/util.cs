@@ -154,6 +154,7 @@ namespace restore
 					rk = rk.OpenSubKey("SOFTWARE\\Tordelin\\UIR");
 					ip = rk.GetValue("ipaddress").ToString();
 					port = (int)rk.GetValue("port");
+					rk.Close();
 				}
 				catch(Exception e)
 				{
@@ -203,7 +204,7 @@ namespace restore
 
 			for(int i=lang.Length-1; i>=0; i--)
 			{
-				string ln = lang[i].Remove(2,lang[i].Length-2);
+				string ln = lang[i].Length > 2 ? lang[i].Remove(2,lang[i].Length-2) : lang[i];
 				a += "<link rel=\"stylesheet\" type=\"text/css\" href=\"css/"+HttpUtility.HtmlAttributeEncode(ln)+".css\">";
 			}
 			return a;
@@ -385,7 +386,7 @@ namespace restore
 			// check whether session token validates
 			validPasswd = true;
 			if (curPage + direction > kWelcomePage) {
-				if (adminView && stoken == String.Empty  ||  // admin view w/o client login
+				if (adminView && !"verified".Equals(context.Session[kAdminViewParam])  ||  // admin view w/o admin login
 				    requirePassword &&  !rcon.VerifySessToken(clientName, stoken)  ) { // Bad token
 					validPasswd = false;
 					stoken = String.Empty;
@@ -501,6 +502,7 @@ namespace restore
 				if (adminView && !validPasswd) {
 					if (rcon.CheckAdminPassword(pass)) {
 						stoken = "verified";  // spoof the stoken to get past other front-end checks
+						context.Session[kAdminViewParam] = stoken;  // what initData's check asks for
 						validPasswd = true;
 					}
 					else if (rcon.NoAdminPassword()) {
@@ -911,6 +913,7 @@ namespace restore
 				else if((s = getParam(kUnselectNodeParam)) != String.Empty)
 				{
 					Sources.SetSelect( s, false );
+					valid = Sources.numselected > 0;
 					cont = getSelectedStatus();
 				}
 				else if(getParam(kActionParam) == kFindParam)
@@ -1303,6 +1306,7 @@ namespace restore
 
 					info = rk.GetValue("info").ToString();
 					email = rk.GetValue("email").ToString();
+					rk.Close();
 				}
 				catch(Exception e)
 				{

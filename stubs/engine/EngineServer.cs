@@ -2,7 +2,8 @@
  * Stand-in for the backup engine: serves a catalog folder over the engine's remote-object (DAG)
  * protocol on 127.0.0.1, as the wizard's client in src/DAGns_DAG writes and reads it.
  * Each connection: a 64-byte handshake each way, then framed messages [size][request id][body],
- * the first being the type exchange, which is echoed so both sides number types alike. Every
+ * the first being the type exchange, which is echoed so both sides number types alike; a client
+ * reconnecting with its connection id keeps it and its types, and sends no type exchange. Every
  * other request is one operation (construct, method, get, put) answered with a return value,
  * object, void or exception record. State (clients, passwords, tokens, objects, the running
  * restore) is shared by all connections under one lock; a restore copies files on its own thread.
@@ -121,10 +122,10 @@ namespace engine
                     long guid;
                     bool ok = d.ReadHandshake(out guid) == DAGeCoderConstants.DAGkCoderInitOpRequestConnect;
                     DAGformatter h = new DAGformatter();
-                    h.WriteHandshake(Interlocked.Increment(ref nextConn),
+                    h.WriteHandshake(guid != 0 ? guid : Interlocked.Increment(ref nextConn),
                         ok ? DAGeCoderConstants.DAGkCoderInitOpRespondAccept : DAGeCoderConstants.DAGkCoderInitOpRespondReject);
                     Send(st, h);
-                    for (bool first = true; ok && !stopping; first = false)
+                    for (bool first = guid == 0; ok && !stopping; first = false)
                     {
                         byte[] head = ReadExact(st, 8);
                         if (head == null)
@@ -327,7 +328,7 @@ namespace engine
                 case 1152: return cat.Options.TryGetValue(s0, out v) ? v : "";       // GetProgOptTxt
                 case 1155:                                                           // GetSessToken
                     if (c == null || c.Password != (string)a[1])
-                        return "";
+                        return "empty";                                              // the failure token
                     string tok = Guid.NewGuid().ToString("N");
                     tokens[tok] = c.Name;
                     return tok;

@@ -8,6 +8,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using DAGns_DAG;
+using DAGns_DAG.DAGns_rdagacc_api_client;
 using engine;
 using Xunit;
 
@@ -137,6 +139,9 @@ namespace restore.Tests
             Assert.True(found[0].IsSelected());
             Assert.Empty(tree.Find("nothing-like-this"));
             Assert.Equal(2, tree.CountSelected());
+            tree.SetSelect("0-5", true);                      // an id of no found item: nothing changes
+            Assert.Null(tree.Scan("0-5"));
+            Assert.Equal(2, tree.CountSelected());
             tree.ClearFind();
             Assert.Same(tree.root.Children[2], tree.FindByID("0-2"));
         }
@@ -181,6 +186,18 @@ namespace restore.Tests
                 Assert.Equal(File.ReadAllText(Path.Combine(src, f)), File.ReadAllText(Path.Combine(outDir, f)));
 
             Assert.Equal(RetroConnect.kRestoreBadDest, rc.Restore("Workstation", "", snap, tree, Path.Combine(tmp, "missing"), "/x"));
+            // the blocked session has no history of its own to tell the outcome by
+            Assert.Equal(RetroConnect.kRestoreFailed, other.ExecutionComplete("Workstation", ""));
+        }
+
+        [Fact]
+        public void AReconnectingClientHandshakesAgain()
+        {
+            Start();
+            DAGclient_RetrospectDirectEngineDAG client = new DAGclient_RetrospectDirectEngineDAG();
+            client.Connect(new DAGaddress("127.0.0.1", servers[0].Port));
+            client.Connect(new DAGaddress("127.0.0.1", servers[0].Port));
+            Assert.Equal(1, (long)client.Types.RetrospectDirectEngineDAG.RSession.Create("DAG_rdsharpcon").GetProgOptVal("Ecir"));
         }
     }
 }

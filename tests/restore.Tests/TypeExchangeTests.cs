@@ -70,6 +70,39 @@ namespace restore.Tests
         }
 
         [Fact]
+        public void TypeIdsAreTranslatedOnceAndUnknownOnesFault()
+        {
+            DAGclient_RetrospectDirectEngineDAG client = new DAGclient_RetrospectDirectEngineDAG();
+            DAGtranslator t = Import(Export(), client.Types);
+            typeof(DAGclient).GetField("m_translator", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(client, t);
+            // a peer that numbers RClientInfo 5000
+            ((System.Collections.Hashtable)typeof(DAGtranslator).GetField("typeDictOut", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(t))[1208] = 5000;
+            DAGformatter_client f = new DAGformatter_client(t);
+            f.Encode_DAGfieldref(new DAGfieldref(client.m_proxyTable, 7, 1208), 0);
+            f.Rewind();
+            Assert.Equal(5000, f.ReadInt32());
+            Assert.Equal(7, f.ReadInt32());
+
+            Exception e = Assert.Throws<Exception>(() => t.TypeXlateIn(99999));
+            Assert.Contains("unknown locally", e.Message);
+            e = Assert.Throws<Exception>(() => t.TypeXlateOut(99999));
+            Assert.Contains("unknown remotely", e.Message);
+        }
+
+        [Fact]
+        public void LocalArrayProxiesCopyTheArrayOfAnother()
+        {
+            RTreeNode[] nodes = new RTreeNode[2];
+            DAG_1d_RTreeNode held = new DAG_1d_RTreeNode(new RTreeNode[0]);
+            held._Set(new DAG_1d_RTreeNode(nodes));
+            Assert.Same(nodes, (RTreeNode[])held);
+            DAG_1d_RTreeObject trees = new DAG_1d_RTreeObject(new RTreeObject[0]);
+            RTreeObject[] three = new RTreeObject[3];
+            trees._Set(new DAG_1d_RTreeObject(three));
+            Assert.Same(three, (RTreeObject[])trees);
+        }
+
+        [Fact]
         public void ObjectArraysResolveToTheProxiesTheyName()
         {
             DAGclient_RetrospectDirectEngineDAG client = new DAGclient_RetrospectDirectEngineDAG();

@@ -3,6 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using DAGns_DAG;
+using engine;
 using Xunit;
 
 namespace restore.Tests
@@ -109,6 +110,58 @@ namespace restore.Tests
             DAGformatter f = new DAGformatter();
             f.WriteInt8(2); f.WriteInt32(50); f.WriteInt32(0);
             Assert.Throws<Exception>(() => Reader(f).Decode_string());
+        }
+
+        [Fact]
+        public void StreamCopiesKeepWhatLiesPastTheMark()
+        {
+            DAGstream s = new DAGstream();
+            s.WriteInt32(7); s.WriteInt32(9);
+            s.Rewind();
+            DAGstream copy = new DAGstream(s);
+            Assert.Equal(8, copy.Used());
+            Assert.Equal(7, copy.ReadInt32());
+            Assert.Equal(9, copy.ReadInt32());
+        }
+
+        [Fact]
+        public void TimerCountsPastItsFirstMinutes()
+        {
+            DAGTimer t = new DAGTimer();
+            t.m_start -= 300 * TimeSpan.TicksPerSecond;
+            Assert.InRange(t.Milliseconds(), 300000, 360000);
+        }
+
+        static DAGstream Frame(int reqID)
+        {
+            DAGstream s = new DAGstream();
+            s.WriteInt32(0); s.WriteInt32(reqID); s.WriteInt32(42);
+            return s;
+        }
+
+        [Fact]
+        public void ClosedConnectionFaultsAndAReconnectClearsIt()
+        {
+            EngineServer a = new EngineServer(EngineTests.SampleCatalog(), 0), b = new EngineServer(EngineTests.SampleCatalog(), 0);
+            a.Start(); b.Start();
+            try
+            {
+                WinRequestor w = new WinRequestor(null);
+                long id = 0;
+                w.Connect(new DAGaddress("127.0.0.1", a.Port));
+                Assert.Equal(DAGeCoderConstants.DAGkCoderInitOpRespondAccept, w.Handshake(ref id));
+                a.Stop();
+                Exception e = Assert.ThrowsAny<Exception>(() => w.Request(1, Frame(1), new DAGstream()));
+                Assert.Contains("connection closed", e.Message);
+
+                w.Connect(new DAGaddress("127.0.0.1", b.Port));
+                id = 0;
+                Assert.Equal(DAGeCoderConstants.DAGkCoderInitOpRespondAccept, w.Handshake(ref id));
+                DAGstream reply = new DAGstream();
+                w.Request(2, Frame(2), reply);      // the first message is echoed as the type exchange
+                Assert.Equal(42, reply.ReadInt32());
+            }
+            finally { b.Stop(); }
         }
 
         [Fact]

@@ -30,16 +30,17 @@ namespace restore.Tests
         class Request : SimpleWorkerRequest
         {
             readonly byte[] body;
-            readonly string addr;
-            public Request(string page, string query, string form, string addr, TextWriter output)
+            readonly string addr, lang;
+            public Request(string page, string query, string form, string addr, string lang, TextWriter output)
                 : base("/", Path.GetTempPath(), page, query, output)
-            { body = form == null ? null : Encoding.UTF8.GetBytes(form); this.addr = addr; }
+            { body = form == null ? null : Encoding.UTF8.GetBytes(form); this.addr = addr; this.lang = lang; }
             public override string GetRemoteAddress() { return addr; }
             public override string GetHttpVerbName() { return body == null ? "GET" : "POST"; }
             public override string GetKnownRequestHeader(int index)
             {
                 if (body != null && index == HeaderContentType) return "application/x-www-form-urlencoded";
                 if (body != null && index == HeaderContentLength) return body.Length.ToString();
+                if (lang != null && index == HeaderAcceptLanguage) return lang;
                 return base.GetKnownRequestHeader(index);
             }
             public override byte[] GetPreloadedEntityBody() { return body; }
@@ -50,13 +51,13 @@ namespace restore.Tests
         class Visit
         {
             readonly SessionStateItemCollection items = new SessionStateItemCollection();
-            readonly string addr;
+            readonly string addr, lang;
             bool started;
-            public Visit(string addr) { this.addr = addr; }
+            public Visit(string addr, string lang = null) { this.addr = addr; this.lang = lang; }
 
             HttpContext Context(string page, string query, string form, TextWriter output)
             {
-                HttpContext ctx = new HttpContext(new Request(page, query, form, addr, output));
+                HttpContext ctx = new HttpContext(new Request(page, query, form, addr, lang, output));
                 SessionStateUtility.AddHttpSessionStateToContext(ctx, new HttpSessionStateContainer("visit", items,
                     new HttpStaticObjectsCollection(), 20, !started, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
                 started = true;
@@ -207,6 +208,15 @@ namespace restore.Tests
         }
 
         [Fact]
+        public void ALanguageTheServerDoesNotKnowStillServesTheWizard()
+        {
+            Engine();
+            Visit v = new Visit("127.0.0.1", "tlh");
+            Assert.Contains("Workstation", v.Open()["contentBox"]);
+            Assert.Equal("2", v.Post("action=nextbtn&curPage=1&p=secret")["curPage"]);
+        }
+
+        [Fact]
         public void RefusalsShowTheirMessages()
         {
             Engine(t => t + "\n[client Away]\naddress=127.0.1.5\nflags=off\n");
@@ -263,6 +273,13 @@ namespace restore.Tests
             page = v.Post("action=getSnap&curPage=2&clientName=Laptop");
             Assert.Contains("2025-03-07_1730", page["contentBox"]);
             Assert.DoesNotContain("2025-03-10_0900", page["contentBox"]);
+
+            // a posted token is no admin login
+            v = new Visit("127.0.0.1");
+            v.Open("admin");
+            page = v.Post("action=getSnap&curPage=1&stoken=x&clientName=Laptop");
+            Assert.Equal("1", page["curPage"]);
+            Assert.DoesNotContain("2025-03-07_1730", page["contentBox"]);
 
             Engine(t => t.Replace("AdminPassword=admin", "AdminPassword="));
             v = new Visit("127.0.0.1");
