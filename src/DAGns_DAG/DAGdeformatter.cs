@@ -29,14 +29,15 @@ public DAGeCoderConstants ReadHandshake(out long connguidp) {
   connguidp = 0;
   // A header under 64 bytes or a wrong signature gives DAGkCoderInitOpFail; because of the
   // short-circuit, a short buffer is not read at all.
-  if ((Used() < 32 + 32) ||
-	(ReadInt32() != 0x456d6344) ||		// protocol signature, part 1
-	(ReadInt32() != 0x44414721))		// protocol signature, part 2
+  if ((Used() < (int)DAGeCoderConstants.DAGkCoderInitMinLength) ||
+	(ReadInt32() != (int)DAGeCoderConstants.DAGkCoderRENRILIOTordelinMagic) ||		// protocol signature, part 1
+	(ReadInt32() != (int)DAGeCoderConstants.DAGkCoderInitMagic))	// protocol signature, part 2
       return DAGeCoderConstants.DAGkCoderInitOpFail;
   int maxreceive = ReadInt32();
   int minsend = ReadInt32();
   // WriteHandshake sends 257 for both values, so peers built from this code accept each other.
-  if (maxreceive > 257 || minsend < 257)
+  if (maxreceive > (int)DAGeCoderConstants.DAGkCoderInitVersCurrent ||
+      minsend < (int)DAGeCoderConstants.DAGkCoderInitVersFirst)
      return DAGeCoderConstants.DAGkCoderInitOpRespondReject;
   DAGeCoderConstants opcode = (DAGeCoderConstants) ReadInt32();	// operation
   // nextsize is the end of the 40-byte body; after the identity is read, Position skips the
@@ -152,7 +153,7 @@ public DAG_enumeration Decode_enum() {
 // else returns false
 public bool Decode_exception(out DAG_exception exc) {
   // Peeking leaves the mark in place, so a normal reply can be decoded from the same position.
-  if (PeekInt32() != 0xe) {
+  if (PeekInt32() != (int)DAGeOperation.DAGkOpException) {
     exc = null;
     return false;
   }

@@ -12,15 +12,15 @@ internal class DAGfieldref {
 	internal int m_chaincount;
 	internal int[] m_chain;
 
-public DAGfieldref(DAGproxyTable _req, int _objID, int _tID)
- { m_chain = new int[2];
-   m_root = _req;
+public DAGfieldref(DAGproxyTable _proxyTable, int _objID, int _tID)
+ { m_chain = new int[(int)DAGeSourceConstants.DAGkScMaxChainDepth];
+   m_root = _proxyTable;
    m_objID = _objID;
    m_chaincount = 0;
    m_tID = m_root.Client().Translator().TypeXlateOut(_tID); }
 
 public DAGfieldref(DAGfieldref _parent, int _link, int _tID)
- { m_chain = new int[2];
+ { m_chain = new int[(int)DAGeSourceConstants.DAGkScMaxChainDepth];
    m_root = _parent.m_root;
    m_objID = _parent.m_objID;
    m_chaincount = _parent.m_chaincount;
@@ -46,8 +46,8 @@ public int TypeID()
 public int ChainCount()
  { return m_chaincount; }
 
-public int ChainLink(int ndex)
- { if (ndex>=0 && ndex<m_chaincount) return m_chain[ndex]; else return 0; }
+public int ChainLink(int index)
+ { if (index>=0 && index<m_chaincount) return m_chain[index]; else return 0; }
 
 }; /* DAGfieldref */
 

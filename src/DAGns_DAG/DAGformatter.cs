@@ -30,10 +30,10 @@ public new void Reset() {
 }
 
 public void WriteHandshake(long connguid, DAGeCoderConstants opcode) {
-  WriteInt32(0x456d6344);		// protocol signature, part 1
-  WriteInt32(0x44414721);		// protocol signature, part 2
-  WriteInt32(257);			// receiver max version
-  WriteInt32(257);			// sender min version
+  WriteInt32((int)DAGeCoderConstants.DAGkCoderRENRILIOTordelinMagic);	// protocol signature, part 1
+  WriteInt32((int)DAGeCoderConstants.DAGkCoderInitMagic);		// protocol signature, part 2
+  WriteInt32((int)DAGeCoderConstants.DAGkCoderInitVersCurrent);	// receiver max version
+  WriteInt32((int)DAGeCoderConstants.DAGkCoderInitVersFirst);	// sender min version
   WriteInt32((int)opcode);		// operation
   // 40 is the 8-byte identity plus four 8-byte zeros, so the whole header is 64 bytes.
   WriteInt32(40);			// size of handshake body
@@ -91,7 +91,7 @@ public void Encode_character(DAG_character val) {
 
 public void Encode_string(DAG_string val) {
   // Tag 2, the length in chars, a zero word, then two bytes per char.
-  WriteInt8(2);
+  WriteInt8((byte)DAGeCoderConstants.DAGkCoderStringWords);
   WriteInt32(( (string)val ).Length );
   WriteInt32(0);
   WriteString(( (string)val ));
@@ -118,7 +118,7 @@ public void Encode_enum(DAG_enumeration val)
  { WriteInt64((long)(ulong)val); }
 
 public void Encode_exception(DAG_exception val) 
- { WriteInt32(0xe);
+ { WriteInt32((int)DAGeOperation.DAGkOpException);
    WriteInt32(val.id());
    Encode_string(val.Description()); }
 

@@ -11,7 +11,7 @@ public DAGformatter_client(DAGtranslator xlator)
  { }
 
 public void Encode_constructor_start(int consID, int nargs) {
-  WriteInt32(2);		// op_tag 2 = construct
+  WriteInt32((int)DAGeOperation.DAGkOpCreate);		// construct
   WriteInt32(m_translator.TypeXlateOut(consID));
   WriteInt32(nargs);
 }
@@ -26,7 +26,7 @@ public void Encode_DAGfieldref(DAGfieldref reff, int adj) {
 }
 
 public void Encode_method_start(DAGproxy proxy, int methID, int nargs) {
-  WriteInt32(8);		// op_tag 8 = method
+  WriteInt32((int)DAGeOperation.DAGkOpMethod);		// method
   // The count is one higher because the negated method id follows as an extra link.
   Encode_DAGfieldref(proxy._self, 1);
   WriteInt32(- m_translator.TypeXlateOut(methID));
@@ -34,18 +34,18 @@ public void Encode_method_start(DAGproxy proxy, int methID, int nargs) {
 }
 
 public void Encode_assign(DAGproxy dest, DAGproxy src) {
-  WriteInt32(3);		// op_tag 3 = assign
+  WriteInt32((int)DAGeOperation.DAGkOpAssign);		// assign
   Encode_DAGfieldref(src._self, 0);
   Encode_DAGfieldref(dest._self, 0);
 }
 
 public void Encode_count(DAGproxy proxy) {
-  WriteInt32(4);		// op_tag 4 = size
+  WriteInt32((int)DAGeOperation.DAGkOpCount);		// size
   Encode_DAGfieldref(proxy._self, 0);
 }
 
 public DAGformatter_client Encode_put_start(DAGproxy dest) {
-  WriteInt32(5);		// op_tag 5 = put
+  WriteInt32((int)DAGeOperation.DAGkOpPutProperty);		// put
   Encode_DAGfieldref(dest._self, 0);
   // The value to store follows as argument 0, which the caller encodes on the returned formatter.
   Encode_valarg_start(0);
@@ -53,18 +53,18 @@ public DAGformatter_client Encode_put_start(DAGproxy dest) {
 }
 
 public void Encode_get(DAGproxy src) {
-  WriteInt32(6);		// op_tag 6 = get
+  WriteInt32((int)DAGeOperation.DAGkOpGetProperty);		// get
   Encode_DAGfieldref(src._self, 0);
 }
 
 public void Encode_refarg(DAGproxy proxy, int nth) {
-  WriteInt32(10);		// op_tag 10 = pass_ref_arg
+  WriteInt32((int)DAGeOperation.DAGkOpArgReference);		// pass_ref_arg
   WriteInt32(nth);
   Encode_DAGfieldref(proxy._self, 0);
 }
 
 public DAGformatter_client Encode_valarg_start(int nth) {
-  WriteInt32(9);		// op_tag 9 = valarg
+  WriteInt32((int)DAGeOperation.DAGkOpArgValue);		// valarg
   WriteInt32(nth);
   return this;
 }

@@ -283,7 +283,7 @@ public void UpdateSize(int sizeMark) {
   // 38, and the mark then returns to 50.
   int end = Mark();
   Position(sizeMark);
-  WriteInt32(end-sizeMark-4);
+  WriteInt32(end-sizeMark-kSizeInt32Size);
   Position(end);
 }
 

@@ -192,9 +192,9 @@ namespace DAGns_DAG
 
 			int nxtmsg = ReadSizeNext();
 
-			DAGeCoderConstants constants = (DAGeCoderConstants)ReadInt32();
-			typeinp = ((constants & DAGeCoderConstants.DAGkCoderStringBytes) != 0);
-			typeoutp = ((constants & DAGeCoderConstants.DAGkCoderStringWords) != 0);
+			DAGeCoderConstants flags = (DAGeCoderConstants)ReadInt32();
+			typeinp = ((flags & DAGeCoderConstants.DAGkCoderInitRecvTypes) != 0);
+			typeoutp = ((flags & DAGeCoderConstants.DAGkCoderInitSendTypes) != 0);
 
 			Position(nxtmsg);
 		}

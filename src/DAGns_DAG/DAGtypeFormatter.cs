@@ -208,16 +208,16 @@ namespace DAGns_DAG
         public DAGtypeFormatter() { }
         /// <summary>
         /// Handshake record with 8 bytes after the size: a flags word, then 0. typeout sets
-        /// StringBytes and typein sets StringWords, and both can be set together.
+        /// InitRecvTypes and typein sets InitSendTypes, and both can be set together.
         /// </summary>
         public void WriteInit(bool typeout, bool typein)
         {
             WriteInt32((int)DAGkDynaTypes.DAGkDynaInit);
             WriteInt32(8);
-            DAGeCoderConstants cast = 0;
-            if (typeout) cast |= DAGeCoderConstants.DAGkCoderStringBytes;
-            if (typein) cast |= DAGeCoderConstants.DAGkCoderStringWords;
-            WriteInt32((int)cast);
+            DAGeCoderConstants flags = 0;
+            if (typeout) flags |= DAGeCoderConstants.DAGkCoderInitRecvTypes;
+            if (typein) flags |= DAGeCoderConstants.DAGkCoderInitSendTypes;
+            WriteInt32((int)flags);
             WriteInt32(0);
         }
     }

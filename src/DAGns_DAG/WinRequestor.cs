@@ -61,108 +61,100 @@ namespace DAGns_DAG
 
 		public override void Request(int reqID, DAGstream request, DAGstream reply)
 		{
-            try
+            request.UpdateSize(0);
+
+            // write request
+            m_monitor.WaitOne();
+            m_requests.Add(reqID, 1);
+            m_monitor.ReleaseMutex();
+            m_comm.Write(request.Buffer(), request.Used());
+
+            // read the reply
+            m_monitor.WaitOne();
+            while (m_error == 0)
             {
-                request.UpdateSize(0);
-
-                // write request
-                m_monitor.WaitOne();
-                m_requests.Add(reqID, 1);
-                m_monitor.ReleaseMutex();
-                m_comm.Write(request.Buffer(), request.Used());
-
-                // read the reply
-                m_monitor.WaitOne();
-                while (m_error == 0)
+                if (m_foundReplyID == 0)
                 {
-                    if (m_foundReplyID == 0)
+                    m_reqstr.Reset();
+                    if (m_comm.Read(m_reqstr.WritePtr(DAGstream.kSizeHeaderSize), DAGstream.kSizeHeaderSize) < 0)
                     {
-                        m_reqstr.Reset();
-                        if (m_comm.Read(m_reqstr.WritePtr(8), 8) < 0)
-                        {
-                            if (m_error == 0)
-                                m_error = 1;    // m_error may be set by mutex re-acquisitions 
-                            break;
-                        }
-
-                        m_reqstr.Rewind();
-                        m_replyLength = m_reqstr.ReadInt32() - 4;
-                        m_foundReplyID = m_reqstr.ReadInt32();
-
-                        if (m_replyLength > 16777216)
-                        {
-                            if (m_error == 0)
-                                m_error = 2;
-                            break;
-                        }
-
-                        if (m_requests.ContainsKey(m_foundReplyID) == false)
-                        {
-                            if (m_error == 0)
-                                m_error = 3;
-                            break;
-                        }
-
-                        // notify that a reply has arrived
-                        m_activity.Set();
-                    }
-
-                    // exit if our reply has arrived
-                    if (m_foundReplyID == reqID)
-                    {
-                        // no peer can go on until this reply is read, so none needs the signal now
-                        m_activity.Reset();
-
-                        // ignore the reply if it has no length
-                        if (m_replyLength != 0)
-                        {
-                            // read it into the out-of-band stream if reply==null
-                            if (reply == null)
-                                reply = m_ignstr;
-
-                            reply.Reset();
-                            if (m_comm.Read(reply.WritePtr(m_replyLength), m_replyLength) < 0)
-                            {
-                                if (m_error == 0)
-                                    m_error = 1;
-                                break;
-                            }
-                            reply.Rewind();
-                        }
-
-                        // we read the reply, set stream position processing to look ahead header for another reply
-                        m_foundReplyID = 0;
+                        if (m_error == 0)
+                            m_error = 1;    // m_error may be set by mutex re-acquisitions 
                         break;
                     }
 
-                    // wait for a reply to arrive or error
-                    m_monitor.ReleaseMutex();
-                    m_activity.WaitOne();
-                    m_monitor.WaitOne();
-                }
+                    m_reqstr.Rewind();
+                    m_replyLength = m_reqstr.ReadInt32() - DAGstream.kSizeInt32Size;
+                    m_foundReplyID = m_reqstr.ReadInt32();
 
-                m_requests.Remove(reqID);
-                m_activity.Set(); /* for peers seeing m_error!=0  */
-                m_monitor.ReleaseMutex();
-
-                // if this thread exits the loop because of an error, signal all other threads and fault
-                switch (m_error)
-                {
-                    case 0:
+                    if (m_replyLength > (int)DAGeCoderConstants.DAGkCoderStreamMaxSize)
+                    {
+                        if (m_error == 0)
+                            m_error = 2;
                         break;
-                    case 1:
-                        DAGlib.DAGFaultf("WinRequestor.Request: connection closed by remote endpoint"); break;
-                    case 2:
-                        DAGlib.DAGFaultf("WinRequestor.Request: reply length {0} exceeds maximum of {1}", m_replyLength, DAGeCoderConstants.DAGkCoderStreamMaxSize); break;
-                    case 3:
-                        DAGlib.DAGFaultf("WinRequestor::Request: reply ID {0} not known", m_foundReplyID); break;
+                    }
+
+                    if (m_requests.ContainsKey(m_foundReplyID) == false)
+                    {
+                        if (m_error == 0)
+                            m_error = 3;
+                        break;
+                    }
+
+                    // notify that a reply has arrived
+                    m_activity.Set();
                 }
+
+                // exit if our reply has arrived
+                if (m_foundReplyID == reqID)
+                {
+                    // no peer can go on until this reply is read, so none needs the signal now
+                    m_activity.Reset();
+
+                    // ignore the reply if it has no length
+                    if (m_replyLength != 0)
+                    {
+                        // read it into the out-of-band stream if reply==null
+                        if (reply == null)
+                            reply = m_ignstr;
+
+                        reply.Reset();
+                        if (m_comm.Read(reply.WritePtr(m_replyLength), m_replyLength) < 0)
+                        {
+                            if (m_error == 0)
+                                m_error = 1;
+                            break;
+                        }
+                        reply.Rewind();
+                    }
+
+                    // we read the reply, set stream position processing to look ahead header for another reply
+                    m_foundReplyID = 0;
+                    break;
+                }
+
+                // wait for a reply to arrive or error
+                m_monitor.ReleaseMutex();
+                m_activity.WaitOne();
+                m_monitor.WaitOne();
             }
-            catch (Exception ex)
+
+            m_requests.Remove(reqID);
+            m_activity.Set(); /* for peers seeing m_error!=0  */
+            m_monitor.ReleaseMutex();
+
+            // if this thread exits the loop because of an error, signal all other threads and fault
+            switch (m_error)
             {
-                string s = ex.StackTrace;
-                throw;
-            }	
+                case 0:
+                    break;
+                case 1:
+                    DAGlib.DAGFaultf("WinRequestor.Request: connection closed by remote endpoint"); break;
+                case 2:
+                    DAGlib.DAGFaultf("WinRequestor.Request: reply length {0} exceeds maximum of {1}", m_replyLength, DAGeCoderConstants.DAGkCoderStreamMaxSize); break;
+                case 3:
+                    DAGlib.DAGFaultf("WinRequestor::Request: reply ID {0} not known", m_foundReplyID); break;
+            }
 		}
 
 		// perform connection hand-shake sequence with remote end
@@ -171,10 +163,10 @@ namespace DAGns_DAG
 			DAGformatter fmt = new DAGformatter();
 			DAGdeformatter dfmt = new DAGdeformatter();
 
-			fmt.WriteHandshake(connguid, DAGeCoderConstants.DAGkCoderStringBytes);
+			fmt.WriteHandshake(connguid, DAGeCoderConstants.DAGkCoderInitOpRequestConnect);
 			m_comm.Write(fmt.Buffer(), fmt.Used());
 
-			if (m_comm.Read(dfmt.WritePtr(64), 64) < 0)
+			if (m_comm.Read(dfmt.WritePtr((int)DAGeCoderConstants.DAGkCoderInitMinLength), (int)DAGeCoderConstants.DAGkCoderInitMinLength) < 0)
 				return (DAGeCoderConstants)0;
 
 			dfmt.Rewind();

@@ -342,7 +342,7 @@ namespace restore
             {
                 RTreeObject tObj = GetTree(clientName, stoken, snapID);
                 RTreeFolder rRoot = tObj.GetRoot();
-                root = new TreeNode(rRoot.Name, "0", 1, rRoot);
+                root = new TreeNode(rRoot.Name, "0", TreeNode.kNodeIsFolder, rRoot);
 
                 root.Children = GetChildren(rRoot, "0", 0);
             }
@@ -450,7 +450,7 @@ namespace restore
             if (maxDepth < 0)
             {
                 TreeNode[] oneNode = new TreeNode[1];
-                oneNode[0] = new TreeNode("...", "", 0, null);
+                oneNode[0] = new TreeNode("...", "", TreeNode.kNeedScan, null);
                 return oneNode;
             }
             RTreeNode[] rtnList = parNode.GetChildNodes();
@@ -462,9 +462,9 @@ namespace restore
             {
                 tmpNodeID = parNodeID + "-" + i.ToString();
                 if (rtnList[i] is RTreeFolder)
-                    imgIndex = (int)TreeModel.ImageType.Folder;
+                    imgIndex = TreeNode.kNodeIsFolder;
                 else
-                    imgIndex = (int)TreeModel.ImageType.File;
+                    imgIndex = TreeNode.kNodeIsFile;
                 listNames[i] = new TreeNode((string)rtnList[i].Name, tmpNodeID, imgIndex, rtnList[i]);
                 if (rtnList[i] is RTreeFolder)
                     listNames[i].Children = GetChildren((RTreeFolder)rtnList[i], listNames[i].NodeID, maxDepth - 1);
@@ -484,9 +484,9 @@ namespace restore
                 if (rtnList[i] == null)
                     throw new NullReferenceException("RetroConnect::RTreeNodesToTrees(): rtnList[" + i + "] is null");
                 if (rtnList[i] is RTreeFolder)
-                    imgIndex = (int)TreeModel.ImageType.Folder;
+                    imgIndex = TreeNode.kNodeIsFolder;
                 else
-                    imgIndex = (int)TreeModel.ImageType.File;
+                    imgIndex = TreeNode.kNodeIsFile;
                 String path = rtnList[i].Path;
                 listNames[i] = new TreeNode((string)rtnList[i].Name, tmpNodeID, imgIndex, rtnList[i], path);
             }

@@ -102,12 +102,6 @@ namespace restore {
 			}
 		}//end GetClass
 	}//end TreeNode
-	/// <summary>
-	/// Image kinds of tree entries; the value becomes TreeNode.NodeType.
-	/// </summary>
-	public class TreeModel {
-		public enum ImageType { File = TreeNode.kNodeIsFile, Folder = TreeNode.kNodeIsFolder }
-	}//end TreeModel
 	public class RetroTree {
 		RetroConnect rcon;
 		public int numselected;

@@ -74,7 +74,7 @@ namespace restore
 		private int direction;
 
 		// result code of the restore
-		private int restoreResult = 0;
+		private int restoreResult = RetroConnect.kRestoreIdle;
 
 		// indicates whether the cous UI restore client is allowed to run
 		private bool UIRenabled			= true;
@@ -293,7 +293,7 @@ namespace restore
 		/// <summary>
 		public string contentHeader()
 		{
-			if(0 == curPage) curPage = 1;
+			if(0 == curPage) curPage = kFirstPage;
 
 			switch(curPage)
 			{
@@ -308,7 +308,7 @@ namespace restore
 			case kProgressPage:
 				return rmloc.GetString("progress-head");
 			case kFinishedPage:
-				if (restoreResult == 2)
+				if (restoreResult == RetroConnect.kRestoreSuccess)
 					return rmloc.GetString("finished-head");
 				else
 					return rmloc.GetString("finished-err-head");
@@ -323,7 +323,7 @@ namespace restore
 		public void initData()
 		{
 			// get flag of whether UIR restore client is allowwed to run
-			UIRenabled = (0 != rcon.GetProgOptVal("Ecir"));
+			UIRenabled = (0 != rcon.GetProgOptVal(RetroConnect.kEnableUIR));
 
 			// check if we're admin'ing
 			if (context.Request.Params[0].ToLower() == kAdminViewParam) {
@@ -347,7 +347,7 @@ namespace restore
 			catch(Exception e)
 			{
 				(new Exception("Can't find curPage; default to first page", e)).GetHashCode();
-				curPage = 1;
+				curPage = kFirstPage;
  			}
 
 			// get session access token
@@ -381,7 +381,7 @@ namespace restore
 			// designate whether a password is actually necessary
 
 			if (adminView) requirePassword = false;
-			else requirePassword = (0 != rcon.GetProgOptVal("RqPw"));
+			else requirePassword = (0 != rcon.GetProgOptVal(RetroConnect.kRequirePassword));
 
 			// check whether session token validates
 			validPasswd = true;
@@ -426,7 +426,7 @@ namespace restore
 				if (BegunRestore == String.Empty) {
 					restoreResult = rcon.Restore(clientName, stoken, curSnap, Sources, Dest, rmloc.GetString("custom-restore-path"));
 				
-					if (restoreResult == 1) {
+					if (restoreResult == RetroConnect.kRestoreInProgress) {
 						Dest += rmloc.GetString("custom-restore-path");
 						BegunRestore = "true";
 						direction = 0;
@@ -437,7 +437,7 @@ namespace restore
 				}
 				else {
 					restoreResult = rcon.ExecutionComplete(clientName, stoken);
-					if (restoreResult != 1) {
+					if (restoreResult != RetroConnect.kRestoreInProgress) {
 						// process has completed
 						direction = 1;
 					}
@@ -673,27 +673,27 @@ namespace restore
 		private void getErrorStrings(string ipAddress, out string err1, out string err2)
 		{
 			int status = rcon.GetStatus( ipAddress );
-			if (status == -1) {
+			if (status == RetroConnect.kClientNotFound) {
 				err1 = string.Format(rmloc.GetString("error-noclient-1"));
 				err2 = string.Format(rmloc.GetString("error-noclient-2"), ipAddress);
 			} 
-			else if (status == -7) {
+			else if (status == RetroConnect.kClientNotLoggedIn) {
 				err1 = string.Format(rmloc.GetString("error-clientnotloggedin-1"), ipAddress);
 				err2 = string.Empty;
 			} 
-			else if (status == -3) {
+			else if (status == RetroConnect.kRetrospectUnavail) {
 				err1 = string.Format(rmloc.GetString("error-app_unreachable-1"));
 				err2 = string.Format(rmloc.GetString("error-app_unreachable-2"));
 			} 
-			else if (status == -5) {
+			else if (status == RetroConnect.kClientOff) {
 				err1 = string.Format(rmloc.GetString("error-clientoff-1"), ipAddress);
 				err2 = string.Format(rmloc.GetString("error-clientoff-2"), ipAddress);
 			} 
-			else if (status == -4) {
+			else if (status == RetroConnect.kClientReadOnly) {
 				err1 = string.Format(rmloc.GetString("error-clientRO-1"), ipAddress);
 				err2 = string.Format(rmloc.GetString("error-clientRO-2"));
 			} 
-			else if (status == -6  ||  status == -8) {
+			else if (status == RetroConnect.kClientReserved  ||  status == RetroConnect.kClientExclusive) {
 				err1 = string.Format(rmloc.GetString("error-clientrsvd-1"), ipAddress);
 				err2 = string.Format(rmloc.GetString("error-clientrsvd-2"));
 			} 
@@ -1114,7 +1114,7 @@ namespace restore
 				l = VolumesToHTML(Sources);
 				curVolName = Dest;
 
-				if (restoreResult == 2) {
+				if (restoreResult == RetroConnect.kRestoreSuccess) {
 					p1 = string.Format(rmloc.GetString("finished-para-1"), l);
 					restoreStatus = rcon.GetExecutionStatus(clientName, stoken);
 					curVolName = restoreStatus.Dest;
@@ -1126,9 +1126,9 @@ namespace restore
 				else {
 					p1 = string.Format(rmloc.GetString("finished-para-err-1"), l);
 					p2 = string.Format(rm.GetString("finished-fmt"), p1, HttpUtility.HtmlEncode(curVolName));
-					if (restoreResult == 3)
+					if (restoreResult == RetroConnect.kRestoreBadDest)
 						cont = getErrorHTML(p2, rmloc.GetString("finished-para-err-bad-dest"));
-					else if (restoreResult == 5)
+					else if (restoreResult == RetroConnect.kRestoreBlocked)
 						cont = getErrorHTML(p2, rmloc.GetString("finished-para-err-norestores"));
 					else
 						cont = getErrorHTML(p2, string.Empty);
@@ -1203,7 +1203,7 @@ namespace restore
 
 			string children;
 
-			if(node.NodeType == -1 || node.NodeType == 0 ||
+			if(node.NodeType == TreeNode.kNodeIsFile || node.NodeType == TreeNode.kNeedScan ||
 				node.Children == null)
 			{
 				return string.Format(
@@ -1291,8 +1291,8 @@ namespace restore
 
 			try
 			{
-				info = rcon.GetProgOptTxt("CnIn");
-				email = rcon.GetProgOptTxt("CnEm");
+				info = rcon.GetProgOptTxt(RetroConnect.kBkupAdminInfo);
+				email = rcon.GetProgOptTxt(RetroConnect.kBkupAdminEmail);
 			}
 			catch
 			{
