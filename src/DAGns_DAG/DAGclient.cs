@@ -20,21 +20,21 @@ public abstract DAGproxy CreateProxy(int objid, int wantTID);
 
 /// <summary>
 /// Sends the local type table under the usual zero-and-id prefix. It imports the server's types and
-/// builds a new translator only when the reply's endianp flag is true; otherwise Translator() keeps
+/// builds a new translator only when the reply's typeoutp flag is true; otherwise Translator() keeps
 /// its previous value.
 /// </summary>
 protected void typeinit() {
-  bool frchangep, endianp;
+  bool typeinp, typeoutp;
   DAGtypeFormatter formatter = newTypeFormatter();
   DAGtypeDeformatter deformatter = new DAGtypeDeformatter();
-  int req = nextTid();
+  int req = nextReqID();
   formatter.WriteInt32(0);
   formatter.WriteInt32(req);
   formatter.WriteInit(true, true);
   formatter.ExportTypes();
   m_channel.Request(req, formatter, deformatter);
-  deformatter.ReadInit(out frchangep, out endianp);
-  if (endianp) {
+  deformatter.ReadInit(out typeinp, out typeoutp);
+  if (typeoutp) {
     deformatter.ReadTypes(m_base);
     m_translator = newTypeTranslator();
     m_translator.ImportTypes(m_base);
@@ -42,7 +42,7 @@ protected void typeinit() {
 }
 
 // Internal utilities
-internal int nextTid() {
+internal int nextReqID() {
   lock(this) {
     // Once the counter turns negative, the next call restarts numbering at 1.
     if (m_lastreqid < 0) m_lastreqid = 0;

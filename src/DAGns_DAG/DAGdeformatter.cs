@@ -40,11 +40,11 @@ public DAGeCoderConstants ReadHandshake(out long connguidp) {
       minsend < (int)DAGeCoderConstants.DAGkCoderInitVersFirst)
      return DAGeCoderConstants.DAGkCoderInitOpRespondReject;
   DAGeCoderConstants opcode = (DAGeCoderConstants) ReadInt32();	// operation
-  // nextsize is the end of the 40-byte body; after the identity is read, Position skips the
+  // bodyEnd is the end of the 40-byte body; after the identity is read, Position skips the
   // remaining cookies.
-  int nextsize = ReadSizeNext();			// size of handshake body, hop over it
+  int bodyEnd = ReadSizeNext();			// size of handshake body, hop over it
   connguidp = ReadInt64();				// userid
-  Position(nextsize);
+  Position(bodyEnd);
   return opcode;					// DAGkCoderInitOpRespondAccept on success
 }
 

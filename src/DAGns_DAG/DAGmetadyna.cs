@@ -225,12 +225,12 @@ namespace DAGns_DAG
         /// Same pattern as updateItem for a structure field, looked up through FindValue by
         /// translated name.
         /// </summary>
-        protected void updateValue(DAGmetafield ivalue, DAGdyn_structure stu, int tid, int nte, int tfg, int typeTID, int typeDimen)
+        protected void updateValue(DAGmetafield thevalue, DAGdyn_structure stu, int tid, int nte, int tfg, int typeTID, int typeDimen)
         {
             DAGdyn_value val = stu.FindValue(NteXlateOut(nte), typeTID, typeDimen);
             if (val != null)
             {
-                ivalue._exists = true;
+                thevalue._exists = true;
                 addTypeMapping(tid, val.TypeID());
             }
         }
@@ -425,10 +425,10 @@ namespace DAGns_DAG
 
         public abstract DAGkWkt Kind();
         private void setflags(int flags) { m_flags = flags; }
-        private void addkid(DAGdynatype nextns)
+        private void addkid(DAGdynatype kid)
         {
             DAGlib.DAGAssert(m_addex < m_list.Length);
-            m_list[m_addex++] = nextns;
+            m_list[m_addex++] = kid;
         }
 
         public DAGdynatype(DAGdynabase tybase, int namedex, int kidcount)

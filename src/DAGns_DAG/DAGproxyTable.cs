@@ -13,8 +13,8 @@ internal class DAGproxyTable {
 public DAGproxyTable() 
  {m_dict = Hashtable.Synchronized(new Hashtable()); }
 
-internal void SetClient(DAGclient _req) 
- {m_client = _req; }
+internal void SetClient(DAGclient _client) 
+ {m_client = _client; }
 
 public DAGproxy GetProxy(int objid)
  { return m_dict[objid] as DAGproxy; }

@@ -5,18 +5,18 @@
 namespace DAGns_DAG {
 internal class DAGrequest {
 
-	private DAGclient m_req;
+	private DAGclient m_client;
 	private DAGformatter_client m_formatter;
 	private DAGdeformatter_client m_deformatter;
 	private DAGtranslator m_translator;
 	private DAGproxyTable m_proxies;
 	private int m_reqid;
 
-public DAGrequest(DAGclient req) {
-  m_req = req;
-  m_translator = req.Translator();
-  m_proxies = req.m_proxyTable;
-  m_reqid = req.nextTid();
+public DAGrequest(DAGclient client) {
+  m_client = client;
+  m_translator = client.Translator();
+  m_proxies = client.m_proxyTable;
+  m_reqid = client.nextReqID();
   m_formatter = new DAGformatter_client(m_translator);
   m_deformatter = new DAGdeformatter_client(m_translator);
   // Every request body begins with a zero word and then the id, the same prefix that typeinit
@@ -26,15 +26,15 @@ public DAGrequest(DAGclient req) {
 }
 
 public DAGclient Client()
- { return m_req; }
+ { return m_client; }
 
 // asynchronous request, no reply
 public void CallVoid()
- { m_req.m_channel.Request(m_reqid, m_formatter, null); }
+ { m_client.m_channel.Request(m_reqid, m_formatter, null); }
 
 // synchronous request returns reply, else faults
 public DAGdeformatter_client CallSync() {
-  m_req.m_channel.Request(m_reqid, m_formatter, m_deformatter);
+  m_client.m_channel.Request(m_reqid, m_formatter, m_deformatter);
   DAG_exception exc;
   // The reply is checked for an exception tag before anything else, and a server error is rethrown
   // as a DAG_exception carrying its id and description.
@@ -46,7 +46,7 @@ public DAGdeformatter_client CallSync() {
 }
 
 public DAGproxy ResolveObjectRef(DAG_object otid)
- { return m_req.CreateProxy(otid.oID, otid.tID); }
+ { return m_client.CreateProxy(otid.oID, otid.tID); }
 
 public DAGformatter_client Formatter()
  { return m_formatter; }

@@ -13,9 +13,9 @@ public abstract override void Disconnect();
 public abstract void Request(int reqID, DAGstream request, DAGstream reply);
 public abstract DAGeCoderConstants Handshake(ref long connguid);
 
-public DAGrequestor(DAGclient clp) {
+public DAGrequestor(DAGclient client) {
   m_connected = false;
-  m_client = clp;
+  m_client = client;
 }
 }; /* class DAGrequestor */
 }; /* namespace DAGns_DAG */

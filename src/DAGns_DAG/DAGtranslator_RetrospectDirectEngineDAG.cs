@@ -895,18 +895,18 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
         // drops the enumeration, platform and RClientInfo; pass two drops CheckStatus and then
         // RSession; pass three drops GetSession and then RMetaSession; pass four changes nothing,
         // and the loop ends.
-        for(bool agen = true; agen; )
+        for(bool again = true; again; )
         {
             // Cleared at the start of every pass and set again by any invalidation, so one extra
             // pass always runs after the last change to confirm that nothing else depends on it.
-            agen = false;
+            again = false;
 
             // The constructor is dropped if its class is gone. Rules that depend on something
             // invalidated later in the same pass fire on the next pass, which is why a single pass
             // is not enough.
             if(!m_types.RetrospectDirectEngineDAG.RMetaSession._Exists() && m_types.RetrospectDirectEngineDAG.RMetaSession.RMetaSession._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RMetaSession.RMetaSession);
             }
 
@@ -918,7 +918,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RMetaSession.GetSession._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RMetaSession.GetSession);
                 }
             }
@@ -929,7 +929,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RMetaSession._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RMetaSession);
                     // Losing any class also invalidates the namespace stub and clears m_valid. The
                     // guard is on the class, so the namespace may be invalidated again each time
@@ -951,7 +951,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
                     || !m_types.RetrospectDirectEngineDAG.RRestoreResults.kRestoreNoScript._Exists()
                     || !m_types.RetrospectDirectEngineDAG.RRestoreResults.kRestoreNoArc._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RRestoreResults);
                 }
             }
@@ -963,7 +963,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.RSession._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.RSession);
                 }
             }
@@ -973,19 +973,19 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // invalidate exactly when the member exists and a dependency does not.
             if(!m_types.DAGbuiltin.DAG_integer._Exists() && m_types.RetrospectDirectEngineDAG.RSession.SessionID._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.SessionID);
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RSession.Owner._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.Owner);
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetCmdLine._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetCmdLine);
             }
 
@@ -993,7 +993,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // the array getters below use _Dimensions().
             if(!m_types.RetrospectDirectEngineDAG.RVolume._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetMyComputer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetMyComputer);
             }
 
@@ -1001,19 +1001,19 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // can pass one test and fail the other, so these rules must keep their own form.
             if(m_types.RetrospectDirectEngineDAG.RObject._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RSession.Changes._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.Changes);
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetMyDocuments._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetMyDocuments);
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RSession.SetMyDocuments._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.SetMyDocuments);
             }
 
@@ -1021,25 +1021,25 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // drops all four in the same pass, and RSession's class rule then drops the class.
             if(m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RSession.GetBackupSources._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetBackupSources);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RSession.GetBackupDestinations._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetBackupDestinations);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RSession.GetDupeSources._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetDupeSources);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RSession.GetDupeDestinations._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetDupeDestinations);
             }
 
@@ -1053,7 +1053,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.DefineBackup._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.DefineBackup);
                 }
             }
@@ -1068,7 +1068,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.DefineDupe._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.DefineDupe);
                 }
             }
@@ -1077,31 +1077,31 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // trailing 0 or 1 each method was registered with.
             if(!m_types.RetrospectDirectEngineDAG.RExecutionUnit._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetExecutionUnit._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetExecutionUnit);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RSession.GetExecutionUnitArray._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetExecutionUnitArray);
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RSession.Run._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.Run);
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetStartupStatus._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetStartupStatus);
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RTreeObject._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetLiveTree._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetLiveTree);
             }
 
@@ -1112,7 +1112,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.GetRestorePoints._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetRestorePoints);
                 }
             }
@@ -1122,7 +1122,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.GetSingleRestorePoint._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetSingleRestorePoint);
                 }
             }
@@ -1131,7 +1131,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // its only rule.
             if(m_types.RetrospectDirectEngineDAG.RRestorePoint._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RSession.DeleteRestorePoints._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DeleteRestorePoints);
             }
 
@@ -1146,7 +1146,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.RestoreClient._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.RestoreClient);
                 }
             }
@@ -1158,20 +1158,20 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.GetBackupHistory._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetBackupHistory);
                 }
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RExecutionHistory._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetLastRestore._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetLastRestore);
             }
 
             if(!m_types.DAGbuiltin.DAG_boolean._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GroomLowWater._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GroomLowWater);
             }
 
@@ -1183,7 +1183,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.Register._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.Register);
                 }
             }
@@ -1196,14 +1196,14 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.CheckStatus._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.CheckStatus);
                 }
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetClientBootPath._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetClientBootPath);
             }
 
@@ -1211,7 +1211,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // DAG_string._Dimensions() alone.
             if(m_types.DAGbuiltin.DAG_string._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RSession.GetClients._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetClients);
             }
 
@@ -1223,20 +1223,20 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.GetProgOptVal._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetProgOptVal);
                 }
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetProgOptTxt._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetProgOptTxt);
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RSession.GetSessToken._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetSessToken);
             }
 
@@ -1246,7 +1246,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.VerifySessToken._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.VerifySessToken);
                 }
             }
@@ -1257,7 +1257,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.SetPassword._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.SetPassword);
                 }
             }
@@ -1268,7 +1268,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.CheckAdminPassword._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.CheckAdminPassword);
                 }
             }
@@ -1281,7 +1281,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RSession.GetExecutionHistory._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession.GetExecutionHistory);
                 }
             }
@@ -1291,91 +1291,91 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // methods and built-ins remain.
             if(m_types.RetrospectDirectEngineDAG.RSession.DOWSunday._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DOWSunday);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.DOWMonday._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DOWMonday);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.DOWTuesday._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DOWTuesday);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.DOWWednesday._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DOWWednesday);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.DOWThursday._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DOWThursday);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.DOWFriday._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DOWFriday);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.DOWSaturday._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DOWSaturday);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.SelSystemAndApplications._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.SelSystemAndApplications);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.SelPictures._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.SelPictures);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.SelMusic._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.SelMusic);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.SelMovies._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.SelMovies);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.SelOfficeDocuments._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.SelOfficeDocuments);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.SelAllOtherFiles._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.SelAllOtherFiles);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.SelAllFiles._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.SelAllFiles);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.Desktop._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.Desktop);
             }
 
@@ -1383,7 +1383,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // ones below depend on DAG_date.
             if(m_types.RetrospectDirectEngineDAG.RSession.Backup._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.Backup);
             }
 
@@ -1391,97 +1391,97 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // DAG_string._Dimensions(), matching how array-typed methods are tested.
             if(m_types.RetrospectDirectEngineDAG.RSession.BackupSelectors._Exists() && m_types.DAGbuiltin.DAG_string._Dimensions() < 1)
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.BackupSelectors);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.BackupScheduleDays._Exists() && m_types.DAGbuiltin.DAG_string._Dimensions() < 1)
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.BackupScheduleDays);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.BackupScheduleTime._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.BackupScheduleTime);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.DupeSelectors._Exists() && m_types.DAGbuiltin.DAG_string._Dimensions() < 1)
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DupeSelectors);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.DupeScheduleDays._Exists() && m_types.DAGbuiltin.DAG_string._Dimensions() < 1)
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DupeScheduleDays);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.DupeScheduleTime._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.DupeScheduleTime);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.AutomaticScheduled._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.AutomaticScheduled);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.LastBackup._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.LastBackup);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.Deferred._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.Deferred);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.NumRestorePoints._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.NumRestorePoints);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.NextBackup._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.NextBackup);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.LastBackupCheck._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.LastBackupCheck);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.IsRegistered._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.IsRegistered);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.LastRegisterCheck._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.LastRegisterCheck);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.LicenseCode._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.LicenseCode);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RSession.LicenseExpiresOn._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RSession.LicenseExpiresOn);
             }
             // RSession is kept only if every one of its methods still exists and the built-ins
@@ -1538,11 +1538,11 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
                 || !m_types.RetrospectDirectEngineDAG.RSession.CheckAdminPassword._Exists()
                 || !m_types.RetrospectDirectEngineDAG.RSession.GetExecutionHistory._Exists())
             {
-                // The existence guard makes each class fall at most once, so agen turns true only
+                // The existence guard makes each class fall at most once, so again turns true only
                 // on a real change and the loop can end.
                 if(m_types.RetrospectDirectEngineDAG.RSession._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RSession);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -1553,31 +1553,31 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // below on its array form.
             if(!m_types.RetrospectDirectEngineDAG.RObject._Exists() && m_types.RetrospectDirectEngineDAG.RObject.RObject._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RObject.RObject);
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RObject._Exists() && m_types.RetrospectDirectEngineDAG.RObject.GetParent._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RObject.GetParent);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RObject._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RObject.GetChildren._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RObject.GetChildren);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RObject.ChangeCounter._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RObject.ChangeCounter);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RObject.Name._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RObject.Name);
             }
             // RObject's class rule checks its property built-ins directly instead of its two
@@ -1591,7 +1591,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RObject._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RObject);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -1609,7 +1609,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
                     || !m_types.RetrospectDirectEngineDAG.eClientPlatform.clientPlatMacOSX._Exists()
                     || !m_types.RetrospectDirectEngineDAG.eClientPlatform.clientPlatNetware._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.eClientPlatform);
                 }
             }
@@ -1635,14 +1635,14 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
                     || !m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetUsesCertificate._Exists()
                     || !m_types.RetrospectDirectEngineDAG.RClientStatusFlags.kNetNotLoggedIn._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RClientStatusFlags);
                 }
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.valid._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.valid);
             }
 
@@ -1650,67 +1650,67 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // enumeration's rule runs first.
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.platform._Exists() && !m_types.RetrospectDirectEngineDAG.eClientPlatform._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.platform);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.featuref._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.featuref);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.optionf._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.optionf);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.statusf._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.statusf);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.priority._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.priority);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.speed._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.speed);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.tzinfo._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.tzinfo);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.ckoffset._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.ckoffset);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.echoTime._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.echoTime);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.connTime._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.connTime);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.idleTime._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.idleTime);
             }
 
@@ -1718,67 +1718,67 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // DAG_integer is gone.
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.rsrv2._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.rsrv2);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.lastConn._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.lastConn);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.serNo._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.serNo);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.resAddr._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.resAddr);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.activity._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.activity);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.name._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.name);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.reserver._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.reserver);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.opname._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.opname);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.versname._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.versname);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.hardware._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.hardware);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RClientInfo.software._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo.software);
             }
             // RClientInfo's class rule tests types only, and none of its properties. It includes
@@ -1792,7 +1792,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RClientInfo._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RClientInfo);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -1803,49 +1803,49 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // class rule tests exactly those three.
             if(m_types.RetrospectDirectEngineDAG.RVolume.TotalSize._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RVolume.TotalSize);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume.FreeSpace._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RVolume.FreeSpace);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume.Removable._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RVolume.Removable);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume.UsePercent._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RVolume.UsePercent);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume.DupePath._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RVolume.DupePath);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume.SystemVolume._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RVolume.SystemVolume);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume.Offline._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RVolume.Offline);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RVolume.UniqueID._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RVolume.UniqueID);
             }
             // RVolume falls only through a built-in. Once it does, the volume getters,
@@ -1857,7 +1857,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RVolume._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RVolume);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -1873,7 +1873,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
                     || !m_types.RetrospectDirectEngineDAG.ExecutionType.Grooming._Exists()
                     || !m_types.RetrospectDirectEngineDAG.ExecutionType.Recatalog._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.ExecutionType);
                 }
             }
@@ -1882,86 +1882,86 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // incomplete ExecutionType.
             if(!m_types.RetrospectDirectEngineDAG.ExecutionType._Exists() && m_types.RetrospectDirectEngineDAG.RExecutionUnit.GetExecutionType._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.GetExecutionType);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.Executing._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.Executing);
             }
 
             // RemainingTime is the only member tied to DAG_duration.
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingTime._Exists() && !m_types.DAGbuiltin.DAG_duration._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingTime);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.PercentComplete._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.PercentComplete);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.TotalFiles._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.TotalFiles);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingFiles._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingFiles);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.TotalBytes._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.TotalBytes);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingBytes._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.RemainingBytes);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.CurrentFile._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.CurrentFile);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.CurrentTask._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.CurrentTask);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.Verifying._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.Verifying);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.Source._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.Source);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.Dest._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.Dest);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionUnit.HistId._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit.HistId);
             }
             // RExecutionUnit needs DAG_duration, making it the only class that fails when that
@@ -1976,7 +1976,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RExecutionUnit._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RExecutionUnit);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -1987,31 +1987,31 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // rule tests exactly those built-ins.
             if(m_types.RetrospectDirectEngineDAG.RExecutionHistory.ExecutionTime._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionHistory.ExecutionTime);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionHistory.NumErrors._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionHistory.NumErrors);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionHistory.NumWarnings._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionHistory.NumWarnings);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionHistory.OperationLog._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionHistory.OperationLog);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RExecutionHistory.DiskFull._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RExecutionHistory.DiskFull);
             }
             // RExecutionHistory has no methods, so only built-ins can remove it. Its loss drops
@@ -2023,7 +2023,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RExecutionHistory._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RExecutionHistory);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -2034,37 +2034,37 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // loop, these getters fall one pass after the folder does.
             if(!m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && m_types.RetrospectDirectEngineDAG.RTreeObject.GetRoot._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.GetRoot);
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && m_types.RetrospectDirectEngineDAG.RTreeObject.GetDesktop._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.GetDesktop);
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyDocuments._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyDocuments);
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && m_types.RetrospectDirectEngineDAG.RTreeObject.GetRealDesktop._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.GetRealDesktop);
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && m_types.RetrospectDirectEngineDAG.RTreeObject.GetRealMyDocuments._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.GetRealMyDocuments);
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists() && m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyComputer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.GetMyComputer);
             }
 
@@ -2072,7 +2072,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // volume, so RVolume reaches RTreeObject through both.
             if(m_types.RetrospectDirectEngineDAG.RVolume._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RTreeObject.GetSelectedVolumes._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.GetSelectedVolumes);
             }
 
@@ -2082,20 +2082,20 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RTreeObject.Find._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.Find);
                 }
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RTreeObject.Compare._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.Compare);
             }
 
             if(!m_types.DAGbuiltin.DAG_boolean._Exists() && m_types.RetrospectDirectEngineDAG.RTreeObject.ResetSelections._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.ResetSelections);
             }
 
@@ -2105,14 +2105,14 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RTreeObject.GetSystemStateSelected._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.GetSystemStateSelected);
                 }
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeFolder._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RTreeObject.CreateRTreeFolderArray._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.CreateRTreeFolderArray);
             }
 
@@ -2120,13 +2120,13 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // gone this method falls on the next pass.
             if(m_types.RetrospectDirectEngineDAG.RTreeObject._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RTreeObject.CreateTreeObjectArray._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.CreateTreeObjectArray);
             }
 
             if(!m_types.DAGbuiltin.DAG_integer._Exists() && m_types.RetrospectDirectEngineDAG.RTreeObject.SelectedCount._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject.SelectedCount);
             }
             // RTreeObject's class rule lists its fifteen methods and no built-ins; built-ins reach
@@ -2149,7 +2149,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RTreeObject._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RTreeObject);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -2161,49 +2161,49 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // their rules run in that order.
             if(!m_types.RetrospectDirectEngineDAG.RTreeObject._Exists() && m_types.RetrospectDirectEngineDAG.RTreeNode.GetTree._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeNode.GetTree);
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RTreeNode._Exists() && m_types.RetrospectDirectEngineDAG.RTreeNode.GetParent._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeNode.GetParent);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeNode.Name._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeNode.Name);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeNode.Depth._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeNode.Depth);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeNode.Selected._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeNode.Selected);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeNode.Match._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeNode.Match);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeNode.Path._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeNode.Path);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeNode.VirtualPath._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeNode.VirtualPath);
             }
             // RTreeNode needs both methods plus its property built-ins string, integer and
@@ -2216,7 +2216,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RTreeNode._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RTreeNode);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -2227,25 +2227,25 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // on RTreeNode.
             if(m_types.RetrospectDirectEngineDAG.RTreeNode._Dimensions() < 1 && m_types.RetrospectDirectEngineDAG.RTreeFolder.GetChildNodes._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeFolder.GetChildNodes);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeFolder.Partial._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeFolder.Partial);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeFolder.System._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeFolder.System);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeFolder.HasConflict._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeFolder.HasConflict);
             }
             // RTreeFolder's class rule needs only DAG_boolean and GetChildNodes, because all three
@@ -2254,7 +2254,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RTreeFolder._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RTreeFolder);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -2269,38 +2269,38 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RTreeFile.Rename._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RTreeFile.Rename);
                 }
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeFile.Size._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeFile.Size);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeFile.Modified._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeFile.Modified);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeFile.Conflict._Exists() && !m_types.DAGbuiltin.DAG_boolean._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeFile.Conflict);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeFile.ConflictSize._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeFile.ConflictSize);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RTreeFile.ConflictModified._Exists() && !m_types.DAGbuiltin.DAG_date._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RTreeFile.ConflictModified);
             }
             // RTreeFile falls on a built-in its properties use or on losing Rename. No other class
@@ -2312,7 +2312,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RTreeFile._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RTreeFile);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -2323,43 +2323,43 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // on RTreeObject, and GetArchive, which depends on RArchive.
             if(!m_types.DAGbuiltin.DAG_date._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.GetCreated._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.GetCreated);
             }
 
             if(!m_types.RetrospectDirectEngineDAG.RTreeObject._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.GetTree._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.GetTree);
             }
 
             if(!m_types.DAGbuiltin.DAG_boolean._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.GetLocked._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.GetLocked);
             }
 
             if(!m_types.DAGbuiltin.DAG_boolean._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.SetLocked._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.SetLocked);
             }
 
             if(!m_types.DAGbuiltin.DAG_integer._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumErrors._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumErrors);
             }
 
             if(!m_types.DAGbuiltin.DAG_integer._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumWarnings._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.GetNumWarnings);
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.GetOperationLog._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.GetOperationLog);
             }
 
@@ -2367,31 +2367,31 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             // RRestorePoint fall on the following pass.
             if(!m_types.RetrospectDirectEngineDAG.RArchive._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.GetArchive._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.GetArchive);
             }
 
             if(!m_types.DAGbuiltin.DAG_integer._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSnapshotID._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSnapshotID);
             }
 
             if(!m_types.DAGbuiltin.DAG_boolean._Exists() && m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSystemState._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.GetSystemState);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RRestorePoint.Name._Exists() && !m_types.DAGbuiltin.DAG_string._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.Name);
             }
 
             if(m_types.RetrospectDirectEngineDAG.RRestorePoint.arcID._Exists() && !m_types.DAGbuiltin.DAG_integer._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint.arcID);
             }
             // Any absent method or built-in removes RRestorePoint, and with it GetRestorePoints,
@@ -2414,7 +2414,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RRestorePoint._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RRestorePoint);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -2428,14 +2428,14 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RScript.RScript._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RScript.RScript);
                 }
             }
 
             if(!m_types.DAGbuiltin.DAG_string._Exists() && m_types.RetrospectDirectEngineDAG.RScript.Check._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RScript.Check);
             }
             // RScript is kept only with its constructor, Check and Execute; no other class depends
@@ -2446,7 +2446,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RScript._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RScript);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;
@@ -2461,14 +2461,14 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RArchive.SetRestorePointLock._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RArchive.SetRestorePointLock);
                 }
             }
 
             if(!m_types.DAGbuiltin.DAG_integer._Exists() && m_types.RetrospectDirectEngineDAG.RArchive.DeleteRestorePoint._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RArchive.DeleteRestorePoint);
             }
 
@@ -2481,18 +2481,18 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
 
                 if(m_types.RetrospectDirectEngineDAG.RArchive.GetTree._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RArchive.GetTree);
                 }
             }
 
             if(!m_types.DAGbuiltin.DAG_integer._Exists() && m_types.RetrospectDirectEngineDAG.RArchive.GetNumRestorePoints._Exists())
             {
-                agen = true;
+                again = true;
                 invalidate(m_types.RetrospectDirectEngineDAG.RArchive.GetNumRestorePoints);
             }
             // RArchive is the last rule in the pass. Its loss is seen by RRestorePoint.GetArchive
-            // only on the next pass, which is one reason the loop keeps running while agen is
+            // only on the next pass, which is one reason the loop keeps running while again is
             // true.
             if(!m_types.RetrospectDirectEngineDAG.RArchive.SetRestorePointLock._Exists()
                 || !m_types.RetrospectDirectEngineDAG.RArchive.DeleteRestorePoint._Exists()
@@ -2501,7 +2501,7 @@ internal class DAGtranslator_RetrospectDirectEngineDAG: DAGtranslator
             {
                 if(m_types.RetrospectDirectEngineDAG.RArchive._Exists())
                 {
-                    agen = true;
+                    again = true;
                     invalidate(m_types.RetrospectDirectEngineDAG.RArchive);
                     invalidate(m_types.RetrospectDirectEngineDAG);
                     m_types.m_valid = false;

@@ -9,27 +9,27 @@ namespace DAGns_DAG
 		protected void readPrimitive(DAGdyn_namespace nsp, DAGkWkt typeKind)
 		{
 			ReadInt32();
-			int minsize = ReadInt32();			
-			int maxsize = ReadInt32();
-			new DAGdyn_primitive(nsp, typeKind, minsize, maxsize);
+			int typeID = ReadInt32();			
+			int dimensions = ReadInt32();
+			new DAGdyn_primitive(nsp, typeKind, typeID, dimensions);
 		}
 
 		// process metainformation for enumeration and set type
 		protected void readEnumOrSet(DAGdyn_namespace nsp, bool doEnum)
 		{
 			ReadInt32();			// not checked
-			int minsize = ReadInt32();			
-			int maxsize = ReadInt32();			
+			int typeID = ReadInt32();			
+			int namedex = ReadInt32();			
+			int dimensions = ReadInt32();			
 			int itemCount = ReadInt32();			
-			int valSize = ReadInt32();			
 
 			DAGdyn_enumset ets;
 			if (doEnum == true)
-				ets = new DAGdyn_enum(nsp, minsize, maxsize, itemCount, valSize);
+				ets = new DAGdyn_enum(nsp, typeID, namedex, dimensions, itemCount);
 			else
-				ets = new DAGdyn_set(nsp, minsize, maxsize, itemCount, valSize);
+				ets = new DAGdyn_set(nsp, typeID, namedex, dimensions, itemCount);
 			
-			for (int itm = 0; itm < valSize; itm++)
+			for (int itm = 0; itm < itemCount; itm++)
 			{
 				DAGkWkt kind = (DAGkWkt)ReadInt32();
 				int nextSeg = ReadSizeNext();
@@ -40,11 +40,11 @@ namespace DAGns_DAG
 				}
 
 				ReadInt32();
-				int nameOfs = ReadInt32();			
-				int value_bit = ReadInt32();
+				int itemTypeID = ReadInt32();			
+				int itemNamedex = ReadInt32();
 				long value = ReadInt64();			
 
-				new DAGdyn_item(ets, nameOfs, value_bit, value);
+				new DAGdyn_item(ets, itemTypeID, itemNamedex, value);
 				Position(nextSeg);
 			}
 		}
@@ -53,31 +53,31 @@ namespace DAGns_DAG
 		protected void readStructure(DAGdyn_namespace nsp)
 		{
 			ReadInt32();	// not checked
-			int minsize = ReadInt32();			
-			int maxsize = ReadInt32();			
-			int valueCount = ReadInt32();			
-			int tableSize = ReadInt32();			
+			int typeID = ReadInt32();			
+			int namedex = ReadInt32();			
+			int dimensions = ReadInt32();			
+			int fieldCount = ReadInt32();			
 
-			DAGdyn_structure ets = new DAGdyn_structure(nsp, minsize, maxsize, valueCount, tableSize);
+			DAGdyn_structure structure = new DAGdyn_structure(nsp, typeID, namedex, dimensions, fieldCount);
 			
-			for (int vli = 0; vli < tableSize; vli++)
+			for (int vli = 0; vli < fieldCount; vli++)
 			{
 				DAGkWkt kind = (DAGkWkt)ReadInt32();
 				int nextSeg = ReadSizeNext();
 				if (kind != DAGkWkt.DAGkWireWkt_value)
 				{
-					ets = null;
+					structure = null;
 					break;
 				}
 
 				ReadInt32();
-				int nameOfs = ReadInt32();	
-				int typeKind = ReadInt32();
-				int typeOfs = ReadInt32();
-				int encOfs = ReadInt32();		
-				int encSize = ReadInt32();		
+				int fieldID = ReadInt32();	
+				int fieldNamedex = ReadInt32();
+				int flags = ReadInt32();
+				int fieldTypeID = ReadInt32();		
+				int fieldDimensions = ReadInt32();		
 
-				new DAGdyn_value(ets, nameOfs, typeKind, typeOfs, encOfs, encSize);
+				new DAGdyn_value(structure, fieldID, fieldNamedex, flags, fieldTypeID, fieldDimensions);
 
 				Position(nextSeg);
 			}
@@ -87,61 +87,61 @@ namespace DAGns_DAG
 		protected void readClass(DAGdyn_namespace nsp)
 		{
 			ReadInt32();	// not checked
-			int minsize = ReadInt32();			
-			int maxsize = ReadInt32();			
-			int valueCount = ReadInt32();			
-			int tableSize = ReadInt32();			
+			int typeID = ReadInt32();			
+			int namedex = ReadInt32();			
+			int dimensions = ReadInt32();			
+			int fieldCount = ReadInt32();			
 
-			DAGdyn_class ets = new DAGdyn_class(nsp, minsize, maxsize, valueCount, tableSize);
+			DAGdyn_class cls = new DAGdyn_class(nsp, typeID, namedex, dimensions, fieldCount);
 			
-			for (int vli = 0; vli < tableSize; vli++)
+			for (int vli = 0; vli < fieldCount; vli++)
 			{
 				DAGkWkt kind = (DAGkWkt)ReadInt32();	// used
 				int nextSeg = ReadSizeNext();
 				if (kind != DAGkWkt.DAGkWireWkt_property && kind != DAGkWkt.DAGkWireWkt_method)
 				{
-					ets = null;
+					cls = null;
 					break;
 				}
 
 				ReadInt32();
-				int nameOfs = ReadInt32();	
-				int typeKind = ReadInt32();
-				int typeOfs = ReadInt32();
+				int fieldID = ReadInt32();	
+				int fieldNamedex = ReadInt32();
+				int flags = ReadInt32();
 
 				switch (kind)
 				{
 					case DAGkWkt.DAGkWireWkt_property:
 					{
-						int encOfs = ReadInt32();		
-						int encSize = ReadInt32();		
-						new DAGdyn_property(ets, nameOfs, typeKind, typeOfs, encOfs, encSize);
+						int fieldTypeID = ReadInt32();		
+						int fieldDimensions = ReadInt32();		
+						new DAGdyn_property(cls, fieldID, fieldNamedex, flags, fieldTypeID, fieldDimensions);
 					} break;
 				
 					case DAGkWkt.DAGkWireWkt_method:
 					{
 						int parmCount = ReadInt32();		
-						int metType = ReadInt32();	
-						int methodTableSize = ReadInt32();		
+						int returnTypeID = ReadInt32();	
+						int returnDimensions = ReadInt32();		
 
-                        DAGdyn_method ety = new DAGdyn_method(ets, nameOfs, typeKind, typeOfs, parmCount, metType, methodTableSize);
+                        DAGdyn_method method = new DAGdyn_method(cls, fieldID, fieldNamedex, flags, parmCount, returnTypeID, returnDimensions);
 						for (int vpi = 0;vpi < parmCount; vpi++)
 						{
 							DAGkWkt parKind = (DAGkWkt)ReadInt32();
 							int parmSeg = ReadSizeNext();
 							if (parKind != DAGkWkt.DAGkWireWkt_parameter)
 							{
-								ety = null;
+								method = null;
 								break;
 							}
 
                             ReadInt32();
-                            nameOfs = ReadInt32();
-                            typeKind = ReadInt32();
-                            typeOfs = ReadInt32();
+                            fieldID = ReadInt32();
+                            fieldNamedex = ReadInt32();
+                            flags = ReadInt32();
 
-                            int encSize = ReadInt32();
-                            new DAGdyn_parameter(ety, nameOfs, typeKind, typeOfs, encSize);
+                            int fieldDimensions = ReadInt32();
+                            new DAGdyn_parameter(method, fieldID, fieldNamedex, flags, fieldDimensions);
 							Position(parmSeg);
 						}
 					} break;
@@ -212,18 +212,18 @@ namespace DAGns_DAG
 			int nextMsg = ReadSizeNext();
 
 			ReadInt32();	// lengths are informational only
-			int nameCount = ReadInt32();
-			tybase.resetns(nameCount);
-			for (int ns = 0; ns < nameCount; ns++)
+			int namespaceCount = ReadInt32();
+			tybase.resetns(namespaceCount);
+			for (int ns = 0; ns < namespaceCount; ns++)
 			{
 				DAGkWkt kind = (DAGkWkt)ReadInt32();
 				int nextSeg = ReadSizeNext();
 				if (kind == DAGkWkt.DAGkWireWkt_namespace)
 				{
-					ReadInt32();	// nameofs not used
-					int namespaceID = ReadInt32();
+					ReadInt32();	// position not used
+					int namedex = ReadInt32();
 					int typeCount = ReadInt32();
-					DAGdyn_namespace nspy = new DAGdyn_namespace(tybase, namespaceID, typeCount);
+					DAGdyn_namespace nspy = new DAGdyn_namespace(tybase, namedex, typeCount);
 					tybase.addns(nspy);
 					for (int ty = 0; ty < typeCount; ty++)
 					{

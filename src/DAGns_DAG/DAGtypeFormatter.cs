@@ -68,7 +68,7 @@ namespace DAGns_DAG
         protected void builtin(int wkt, int tID, int dimensions)
         {
             WriteInt32(wkt);
-            WriteInt32(12); //position == wire size
+            WriteInt32(12); //size
             WriteInt32(0);
             WriteInt32(tID);
             WriteInt32(dimensions);
@@ -107,7 +107,7 @@ namespace DAGns_DAG
         {
             WriteInt32((int)DAGkDynaTypes.DAGkDynaClass);
             int size = AllocateSize();
-            WriteInt32(0); // size
+            WriteInt32(0); //position
             WriteInt32(tID);
             WriteInt32(nte);
             WriteInt32(dimensions);
@@ -150,7 +150,7 @@ namespace DAGns_DAG
         protected void valfield(int tID, int nte, int flg, int typeTypeID, int dimensions)
         {
             WriteInt32((int)DAGkDynaTypes.DAGkDynaValue);
-            WriteInt32(24); //position
+            WriteInt32(24); //size
             WriteInt32(0);
             WriteInt32(tID);
             WriteInt32(nte);

@@ -17,7 +17,7 @@ namespace DAGns_DAG
 		private WinTCPconnection m_comm;
 
 		// stream used to read reply headers
-		private DAGstream m_reqstr;
+		private DAGstream m_hdrstr;
 
 		// stream that receives replies the caller doesn't want
 		private DAGstream m_ignstr;
@@ -37,9 +37,9 @@ namespace DAGns_DAG
 		private int m_replyLength;
 		private int m_foundReplyID;
 
-		public WinRequestor(DAGclient clp): base (clp)
+		public WinRequestor(DAGclient client): base (client)
 		{
-			m_reqstr = new DAGstream();
+			m_hdrstr = new DAGstream();
 			m_ignstr = new DAGstream();
 			m_comm = new WinTCPconnection();
 			m_monitor = new Mutex();
@@ -75,17 +75,17 @@ namespace DAGns_DAG
             {
                 if (m_foundReplyID == 0)
                 {
-                    m_reqstr.Reset();
-                    if (m_comm.Read(m_reqstr.WritePtr(DAGstream.kSizeHeaderSize), DAGstream.kSizeHeaderSize) < 0)
+                    m_hdrstr.Reset();
+                    if (m_comm.Read(m_hdrstr.WritePtr(DAGstream.kSizeHeaderSize), DAGstream.kSizeHeaderSize) < 0)
                     {
                         if (m_error == 0)
                             m_error = 1;    // m_error may be set by mutex re-acquisitions 
                         break;
                     }
 
-                    m_reqstr.Rewind();
-                    m_replyLength = m_reqstr.ReadInt32() - DAGstream.kSizeInt32Size;
-                    m_foundReplyID = m_reqstr.ReadInt32();
+                    m_hdrstr.Rewind();
+                    m_replyLength = m_hdrstr.ReadInt32() - DAGstream.kSizeInt32Size;
+                    m_foundReplyID = m_hdrstr.ReadInt32();
 
                     if (m_replyLength > (int)DAGeCoderConstants.DAGkCoderStreamMaxSize)
                     {
