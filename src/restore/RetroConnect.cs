@@ -119,19 +119,19 @@ namespace restore
                     return kClientReady;   // no problems
                 ulong status = (ulong)(long)currInfo.statusf;
 
-                if ((status & (ulong)(DAG_set)RClientStatusFlags.kNetOff) != 0)
+                if ((status & (ulong)RClientStatusFlags.kNetOff) != 0)
                     return kClientOff;      // online Backups are disabled.
 
-                if ((status & (ulong)(DAG_set)RClientStatusFlags.kNetReserved) != 0)
+                if ((status & (ulong)RClientStatusFlags.kNetReserved) != 0)
                     return kClientReserved; // another user has reserved the client session
 
-                if ((status & (ulong)(DAG_set)RClientStatusFlags.kNetExclusive) != 0)
+                if ((status & (ulong)RClientStatusFlags.kNetExclusive) != 0)
                     return kClientExclusive;// another user has an exclusive connection to the client
 
-                if ((status & (ulong)(DAG_set)RClientStatusFlags.kNetRO) != 0)
+                if ((status & (ulong)RClientStatusFlags.kNetRO) != 0)
                     return kClientReadOnly; // another user has an exclusive connection to the client
 
-                if ((status & (ulong)(DAG_set)RClientStatusFlags.kNetNotLoggedIn) != 0)
+                if ((status & (ulong)RClientStatusFlags.kNetNotLoggedIn) != 0)
                     return kClientNotLoggedIn; // another user has an exclusive connection to the client
 
                 return kClientNotFound;         // most likely bad client sent earlier
@@ -170,12 +170,11 @@ namespace restore
 
         public bool NoAdminPassword()
         {
-            const bool trueVal = true;
             bool hasNoPassword = false;
 
             try
             {
-                hasNoPassword = (trueVal == session.CheckAdminPassword(""));
+                hasNoPassword = session.CheckAdminPassword("");
             }
             catch (Exception ex)
             {
@@ -317,17 +316,16 @@ namespace restore
         {
             try
             {
-                string[] tmpNames = snapID.Split(':');
-                long arcID = long.Parse(tmpNames[0]);
-                int rpID = Int32.Parse(tmpNames[1]);
+                string[] snapIDParts = snapID.Split(':');
+                long arcID = long.Parse(snapIDParts[0]);
+                int rpID = Int32.Parse(snapIDParts[1]);
 
                 // Restore points and point indexes are identical except that restore point indexes 
                 // here are 1-biased.
                 RRestorePoint rPoint = session.GetSingleRestorePoint(arcID, rpID);
                 // This call is quite slow, but it is a necessary evil.  Eventually the list will be cached, however
                 //   the seemingly over-cautious recreation of the Backup object is ESSENTIAL and explained in comments in DirectEngine.cpp
-                RTreeObject Tobj = rPoint.GetTree();
-                return Tobj;
+                return rPoint.GetTree();
             }
             catch (Exception ex)
             {
@@ -360,8 +358,7 @@ namespace restore
                 Object node = aNode.GetRNode();
                 if (node is RTreeFolder)
                 {
-                    RTreeFolder rTemp = (RTreeFolder)node;
-                    aNode.Children = GetChildren(rTemp, aNode.NodeID, 0);
+                    aNode.Children = GetChildren((RTreeFolder)node, aNode.NodeID, 0);
                 }
             }
             catch (Exception ex)
@@ -455,42 +452,42 @@ namespace restore
             }
             RTreeNode[] rtnList = parNode.GetChildNodes();
             int len = rtnList.Length;
-            TreeNode[] listNames = new TreeNode[len];
+            TreeNode[] nodes = new TreeNode[len];
             string tmpNodeID;
-            int imgIndex;
+            int nodeType;
             for (int i = 0; i < len; i++)
             {
                 tmpNodeID = parNodeID + "-" + i.ToString();
                 if (rtnList[i] is RTreeFolder)
-                    imgIndex = TreeNode.kNodeIsFolder;
+                    nodeType = TreeNode.kNodeIsFolder;
                 else
-                    imgIndex = TreeNode.kNodeIsFile;
-                listNames[i] = new TreeNode((string)rtnList[i].Name, tmpNodeID, imgIndex, rtnList[i]);
+                    nodeType = TreeNode.kNodeIsFile;
+                nodes[i] = new TreeNode(rtnList[i].Name, tmpNodeID, nodeType, rtnList[i]);
                 if (rtnList[i] is RTreeFolder)
-                    listNames[i].Children = GetChildren((RTreeFolder)rtnList[i], listNames[i].NodeID, maxDepth - 1);
+                    nodes[i].Children = GetChildren((RTreeFolder)rtnList[i], nodes[i].NodeID, maxDepth - 1);
             }
-            return listNames;
+            return nodes;
         }
 
         private TreeNode[] RTreeNodesToTrees(RTreeNode[] rtnList, string parNodeID)
         {
             int len = rtnList.Length;
-            TreeNode[] listNames = new TreeNode[len];
+            TreeNode[] nodes = new TreeNode[len];
             string tmpNodeID;
-            int imgIndex;
+            int nodeType;
             for (int i = 0; i < len; i++)
             {
                 tmpNodeID = parNodeID + "-" + i.ToString();
                 if (rtnList[i] == null)
                     throw new NullReferenceException("RetroConnect::RTreeNodesToTrees(): rtnList[" + i + "] is null");
                 if (rtnList[i] is RTreeFolder)
-                    imgIndex = TreeNode.kNodeIsFolder;
+                    nodeType = TreeNode.kNodeIsFolder;
                 else
-                    imgIndex = TreeNode.kNodeIsFile;
+                    nodeType = TreeNode.kNodeIsFile;
                 String path = rtnList[i].Path;
-                listNames[i] = new TreeNode((string)rtnList[i].Name, tmpNodeID, imgIndex, rtnList[i], path);
+                nodes[i] = new TreeNode(rtnList[i].Name, tmpNodeID, nodeType, rtnList[i], path);
             }
-            return listNames;
+            return nodes;
         }
 
         public int Restore(string clientName, string stoken, string snapID, RetroTree tree
@@ -500,9 +497,9 @@ namespace restore
 
             try
             {
-                string[] tmpNames = snapID.Split(':');
-                long arcID = long.Parse(tmpNames[0]);
-                int rpID = Int32.Parse(tmpNames[1]);
+                string[] snapIDParts = snapID.Split(':');
+                long arcID = long.Parse(snapIDParts[0]);
+                int rpID = Int32.Parse(snapIDParts[1]);
 
                 // Restore points and point indexes are identical except that restore point indexes here are 1-biased.
                 RRestorePoint rPoint = session.GetSingleRestorePoint(arcID, rpID);
@@ -525,19 +522,19 @@ namespace restore
 
                 execHistID = 0;
                 rtoTree.Compare(clientName, dest);
-                ulong rstVal = (ulong)(DAG_enumeration)session.RestoreClient(rPoint, rtoTree, clientName, dest, foldername, false);
-                if (rstVal == (ulong)(DAG_enumeration)RRestoreResults.kRestoreSuccess)
+                ulong rstVal = (ulong)session.RestoreClient(rPoint, rtoTree, clientName, dest, foldername, false);
+                if (rstVal == (ulong)RRestoreResults.kRestoreSuccess)
                 {
                     RExecutionUnit execUnit = session.GetExecutionUnit();
                     execHistID = execUnit.HistId;
                     GetExecutionStatus(clientName, stoken);
                     retval = kRestoreInProgress;
                 }
-                else if (rstVal == (ulong)(DAG_enumeration)RRestoreResults.kRestoreDestinationUnavailable)
+                else if (rstVal == (ulong)RRestoreResults.kRestoreDestinationUnavailable)
                 {
                     retval = kRestoreBadDest;
                 }
-                else if (rstVal == (ulong)(DAG_enumeration)RRestoreResults.kRestoreNoExecutionUnit)
+                else if (rstVal == (ulong)RRestoreResults.kRestoreNoExecutionUnit)
                 {
                     retval = kRestoreBlocked;
                 }
@@ -691,8 +688,7 @@ namespace restore
             string rtval = "";
             try
             {
-                DAG_string tmp = session.GetProgOptTxt(optionKey);
-                rtval = tmp;
+                rtval = session.GetProgOptTxt(optionKey);
             }
             catch (Exception ex)
             {

@@ -27,8 +27,6 @@ namespace restore
 		{
 			try
 			{
-                string reqID = this.Context.Request.Params["reqID"];
-
 				SetGlobals();
 			}
 			catch(Exception e)

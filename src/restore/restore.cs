@@ -83,7 +83,7 @@ namespace restore {
 		}//end constructor
 		public bool IsSelected() {
 			if (RNode == null) return false;
-			return (bool)RNode.Selected;
+			return RNode.Selected;
 		}//end IsSelected
 		public object GetRNode() {
 			return RNode;

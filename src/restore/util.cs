@@ -195,19 +195,19 @@ namespace restore
 		/// <summary>
 		public string ExtraHeader()
 		{
-			string a = "";
+			string links = "";
 			string[] lang;
 
 			lang = context.Request.UserLanguages;
 
-			if(null == lang || 0 == lang.Length) return a;
+			if(null == lang || 0 == lang.Length) return links;
 
 			for(int i=lang.Length-1; i>=0; i--)
 			{
 				string ln = lang[i].Length > 2 ? lang[i].Remove(2,lang[i].Length-2) : lang[i];
-				a += "<link rel=\"stylesheet\" type=\"text/css\" href=\"css/"+HttpUtility.HtmlAttributeEncode(ln)+".css\">";
+				links += "<link rel=\"stylesheet\" type=\"text/css\" href=\"css/"+HttpUtility.HtmlAttributeEncode(ln)+".css\">";
 			}
-			return a;
+			return links;
 		}
 
 		/// <summary>
@@ -571,36 +571,36 @@ namespace restore
 
 			tree.FindSelected( 3 );
 
-			string sthree, stwo;
+			string label, secondLabel;
 
-			TreeNode three = tree.GetSelected(0);
-			TreeNode two = tree.GetSelected(1);
-			TreeNode one = tree.GetSelected(2);
+			TreeNode first = tree.GetSelected(0);
+			TreeNode second = tree.GetSelected(1);
+			TreeNode third = tree.GetSelected(2);
 
-			if(three == null)
-				sthree = String.Empty;
+			if(first == null)
+				label = String.Empty;
 			else
-				sthree = String.Format(
+				label = String.Format(
 					rm.GetString("files-item-fmt"),
-						three.Name,
-						three.GetClass() );
+						first.Name,
+						first.GetClass() );
 
-			if(two != null && one == null)
+			if(second != null && third == null)
 			{
-				stwo = String.Format(
+				secondLabel = String.Format(
 					rm.GetString("files-item-fmt"),
-						two.Name,
-						two.GetClass());
+						second.Name,
+						second.GetClass());
 
-				sthree = String.Format(rmloc.GetString("folder-two"), sthree, stwo);
+				label = String.Format(rmloc.GetString("folder-two"), label, secondLabel);
 			}
-			else if(two != null && one != null)
+			else if(second != null && third != null)
 			{
 				--num;
-				sthree = String.Format(rmloc.GetString("folder-multi"), sthree, num.ToString());
+				label = String.Format(rmloc.GetString("folder-multi"), label, num.ToString());
 			}
 
-			return sthree;
+			return label;
 		}
 
 		public int currentPageNo()
@@ -613,7 +613,7 @@ namespace restore
 		/// <summary>
 		private string getClientsList( bool doLocal, bool blankLabel)
 		{
-			string sclients, selected;
+			string sclients;
 			string mark = String.Empty;
 
 			string[] clients = rcon.GetClients();
@@ -642,10 +642,8 @@ namespace restore
 					+ sclients;
 			}
 
-			selected = string.Format(rm.GetString("client-list-fmt"),
+			return string.Format(rm.GetString("client-list-fmt"),
 				rmloc.GetString("client-list-label"), sclients);
-
-			return selected;
 		}
 
 		/// <summary>
@@ -710,14 +708,12 @@ namespace restore
 			string cont = string.Empty;
 			string client = string.Format(rm.GetString("clientFmt"), HttpUtility.HtmlEncode(clientName));
 			string clistcont = String.Empty;
-			string nextable = string.Format(rm.GetString("btnFmt"), rmloc.GetString("next-name"));
+			string nextLabel = string.Format(rm.GetString("btnFmt"), rmloc.GetString("next-name"));
 
 			string my_addr = context.Request.UserHostAddress;
 
 			try
 			{
-
-			bool dir;
 
 			string s, l, b, select;
 
@@ -725,13 +721,13 @@ namespace restore
 
 			ExecutionStatus restoreStatus;
 
-			bool wantOneTime;
+			bool offerPasswordChange;
 
 			string pw_form, msg;
 
-			string allParams;
+			string currentTask;
 
-			string curVolName;
+			string destPath;
 
 			string p1, p2, p3, customPath;
 
@@ -770,12 +766,12 @@ namespace restore
 					client = string.Format(rm.GetString("clientFmt"), rmloc.GetString("administratorName"));
 
 				if (adminView  ||  requirePassword) {
-					wantOneTime = false;
+					offerPasswordChange = false;
 
 					if (adminView)
-						p2 = string.Format(rmloc.GetString("welcome-admin-login"), nextable);
+						p2 = string.Format(rmloc.GetString("welcome-admin-login"), nextLabel);
 					else
-						p2 = string.Format(rmloc.GetString("welcome-login"), nextable);
+						p2 = string.Format(rmloc.GetString("welcome-login"), nextLabel);
 
 					if (noAdminPassword  ||  noUIRPassword)
 						msg = string.Format(rm.GetString("welcome-badlogin-fmt"), string.Format(rmloc.GetString("welcome-nopwd-msg"), client));
@@ -784,7 +780,7 @@ namespace restore
 					else if (adminView)
 						msg = string.Empty;
 					else {
-						wantOneTime = true;
+						offerPasswordChange = true;
 						msg = string.Format(rm.GetString("welcome-password-change-link"), rmloc.GetString("welcome-password-change-text"));
 					}
 					
@@ -792,7 +788,7 @@ namespace restore
 						rmloc.GetString("welcome-password-label"),
 						msg);
 
-					if (wantOneTime) {  // add select controls to have option for immediate password change
+					if (offerPasswordChange) {  // add select controls to have option for immediate password change
 						pw_form += string.Format(rm.GetString("welcome-password-change-div"),
 							rmloc.GetString("welcome-password-label-old"),
 							rmloc.GetString("welcome-password-label-new"),
@@ -804,7 +800,7 @@ namespace restore
 					}
                }
 				else {
-					p2 = string.Format(rmloc.GetString("welcome-nologin"), nextable);
+					p2 = string.Format(rmloc.GetString("welcome-nologin"), nextLabel);
 					pw_form = string.Empty;
 				}
 
@@ -828,7 +824,7 @@ namespace restore
 
 				if(n > 0 || adminView)
 				{
-					p1 = string.Format(rmloc.GetString("source-para-1"), nextable);
+					p1 = string.Format(rmloc.GetString("source-para-1"), nextLabel);
 
 					if(adminView)
 					{
@@ -954,7 +950,7 @@ namespace restore
 				else
 				{
 					p1 = string.Format(rmloc.GetString("files-para-1"),
-						nextable);
+						nextLabel);
 
 					p2 = string.Format(
 						rm.GetString("input-box"),
@@ -1065,12 +1061,12 @@ namespace restore
 
 				customPath = rmloc.GetString("custom-restore-path");
 
-				curVolName = Dest;
-				if (curVolName.IndexOf(customPath) < 0)
-					curVolName += customPath;
+				destPath = Dest;
+				if (destPath.IndexOf(customPath) < 0)
+					destPath += customPath;
 
-				p1 = string.Format(rmloc.GetString("progress-para-1"), l, HttpUtility.HtmlEncode(curVolName));
-				allParams = String.Empty;
+				p1 = string.Format(rmloc.GetString("progress-para-1"), l, HttpUtility.HtmlEncode(destPath));
+				currentTask = String.Empty;
 
 				if (BegunRestore == String.Empty)
 				{  //  We're preparing for restore
@@ -1082,9 +1078,8 @@ namespace restore
 				{
 
 					restoreStatus = rcon.GetExecutionStatus(clientName, stoken);
-					dir = restoreStatus.executing;
 
-					if(dir)
+					if(restoreStatus.executing)
 					{
 						if(restoreStatus.CurFileName != null && restoreStatus.CurFileName != string.Empty)
 							p2 = string.Format(rmloc.GetString("progress-para-2"), restoreStatus.CurFileName);
@@ -1103,29 +1098,29 @@ namespace restore
 						p3 = string.Empty;
 						l = rm.GetString("progress-prep-bar");
 					}
-					allParams = restoreStatus.CurrentTask;
+					currentTask = restoreStatus.CurrentTask;
 				}
 
 				cont = string.Format(rm.GetString("progress-fmt"),
-					allParams, p1, p2, p3, l);
+					currentTask, p1, p2, p3, l);
 
 				break;
 			case kFinishedPage:
 				l = VolumesToHTML(Sources);
-				curVolName = Dest;
+				destPath = Dest;
 
 				if (restoreResult == RetroConnect.kRestoreSuccess) {
 					p1 = string.Format(rmloc.GetString("finished-para-1"), l);
 					restoreStatus = rcon.GetExecutionStatus(clientName, stoken);
-					curVolName = restoreStatus.Dest;
+					destPath = restoreStatus.Dest;
                if (adminView)
-                  cont = string.Format(rm.GetString("finished-fmt-with-client"), p1, curVolName,string.Format(rmloc.GetString("client-on"),client));
+                  cont = string.Format(rm.GetString("finished-fmt-with-client"), p1, destPath,string.Format(rmloc.GetString("client-on"),client));
                else
-					   cont = string.Format(rm.GetString("finished-fmt"), p1, curVolName);
+					   cont = string.Format(rm.GetString("finished-fmt"), p1, destPath);
 				}
 				else {
 					p1 = string.Format(rmloc.GetString("finished-para-err-1"), l);
-					p2 = string.Format(rm.GetString("finished-fmt"), p1, HttpUtility.HtmlEncode(curVolName));
+					p2 = string.Format(rm.GetString("finished-fmt"), p1, HttpUtility.HtmlEncode(destPath));
 					if (restoreResult == RetroConnect.kRestoreBadDest)
 						cont = getErrorHTML(p2, rmloc.GetString("finished-para-err-bad-dest"));
 					else if (restoreResult == RetroConnect.kRestoreBlocked)
@@ -1325,10 +1320,8 @@ namespace restore
          string custom = rmloc.GetString("error-admininfo");
 			string backupInfo = backupContactInfo();
          string fmt = rm.GetString("error-fmt");
-         string cont;
 
-         cont = string.Format(fmt, para1, para2, custom, backupInfo );
-         return cont;
+         return string.Format(fmt, para1, para2, custom, backupInfo );
 		}
 	}
 }
