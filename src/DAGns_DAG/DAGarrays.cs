@@ -42,7 +42,3 @@ namespace DAGns_DAG
         }
     }
 }
-
-// Namespaces that the library's files name in using directives and that hold no types of their own.
-namespace DAGns_LIB { }
-namespace DAGns_DAG.DAGns_Utils { }

@@ -52,8 +52,7 @@ public DAGeOperation QueryOp() {
   // Returns DAGkOpNothing at the end of the data rather than letting ReadInt32 fault.
   if (Remaining() == 0)
       return DAGeOperation.DAGkOpNothing;
-  DAGeOperation got = (DAGeOperation) ReadInt32();
-  return got;
+  return (DAGeOperation) ReadInt32();
 }
 
 // primitives:	read info that is also written during type export, from the wire
@@ -104,7 +103,7 @@ public DAG_float Decode_float() {
   return BitConverter.Int64BitsToDouble(ReadInt64()); }
 
 public DAG_character Decode_character() {
-  int discard = ReadInt32();	// 0 = 16-bit chars
+  ReadInt32();	// 0 = 16-bit chars
   return (char) ReadInt32();
 }
 
@@ -113,7 +112,7 @@ public DAG_string Decode_string() {
   // reads one byte per char, and any other tag reads four bytes per char.
   DAGeCoderConstants cc = (DAGeCoderConstants) ReadInt8();
   int len = ReadInt32();
-  int sep = ReadInt32();
+  ReadInt32();
   if (len < 0 || len > Remaining())
     DAGlib.DAGFaultf("DAGdeformatter.Decode_string: invalid length {0}", len);
   if (cc == DAGeCoderConstants.DAGkCoderStringWords) 
@@ -159,7 +158,7 @@ public bool Decode_exception(out DAG_exception exc) {
   }
   ReadInt32();
   int num = ReadInt32();
-  String why = (String) Decode_string();
+  String why = Decode_string();
   exc = new DAG_exception(why, num);
   return true;
 }

@@ -15,7 +15,7 @@ public DAGdeformatter_client Decode_valresult_start(int tID) {
   DAGeOperation got = (DAGeOperation) ReadInt32();
   if (got != DAGeOperation.DAGkOpReturnValue)
     DAGlib.DAGFaultf("DAGdeformatter_client.Decode_vresult: expected DAGkOpReturnValue but got {0}", got);
-  int vtid = (int) m_translator.TypeXlateIn(ReadInt32());
+  int vtid = m_translator.TypeXlateIn(ReadInt32());
   if (vtid != tID) 
     DAGlib.DAGFaultf("DAGdeformatter_client.Decode_vresult: expected type {0} but got {1}", tID, vtid);
   // The mark now sits on the value itself, ready for the matching Decode call.

@@ -94,7 +94,7 @@ public void Encode_string(DAG_string val) {
   WriteInt8((byte)DAGeCoderConstants.DAGkCoderStringWords);
   WriteInt32(( (string)val ).Length );
   WriteInt32(0);
-  WriteString(( (string)val ));
+  WriteString(val);
 }
 
 public void Encode_date(DAG_date val) {
@@ -105,7 +105,7 @@ public void Encode_duration(DAG_duration val) {
 
 public void Encode_data(DAG_data val) 
  { WriteInt32(((byte[])val).Length);
-	 Write((byte[])val, 0, ((byte[])val).Length); 
+	 Write(val, 0, ((byte[])val).Length); 
 	}
 
 /// <summary>

@@ -84,8 +84,7 @@ public void Rewind() {
 
 // move mark to point in buffer to read
 public void Position(int point) {
-  int distance = point - m_mark;
-  Advance(distance);
+  Advance(point - m_mark);
 }
 
 // move mark forward or back by adjust bytes

@@ -10,7 +10,6 @@
  */
 using CDAGns_DAG.CDAGns_DAGStubs;
 using CDAGns_DAG.CDAGns_rdagacc_api_client;
-using DAGns_DAG.DAGns_Utils;
 
 namespace DAGns_DAG
 {

@@ -1,6 +1,5 @@
 namespace DAGns_DAG
 {
-	using DAGns_LIB;
 
 	// read types sent by remote formatter
 	internal class DAGtypeDeformatter: DAGstream

@@ -89,7 +89,7 @@ DAG_1d_RTreeObject : DAGproxy
 		DAGdeformatter_client _dfmrc = _req.CallSync();
 
 		/*(*/RTreeObject[]/*)*/ _val;
-		DAGvalueArrays._decode(_rhs._self.Client(), (DAGdeformatter)_dfmrc.Decode_valresult_start(1279), out _val);
+		DAGvalueArrays._decode(_rhs._self.Client(), _dfmrc.Decode_valresult_start(1279), out _val);
 		return _val;
 	}
 
@@ -104,7 +104,7 @@ DAG_1d_RTreeObject : DAGproxy
 			return;
 		}
 		DAGrequest _req = new DAGrequest(_self.Client());
-		DAGvalueArrays._encode((DAGformatter)_req.Formatter().Encode_put_start(this), _rhs);
+		DAGvalueArrays._encode(_req.Formatter().Encode_put_start(this), _rhs);
 		_req.CallSync();
 	}
 
@@ -116,7 +116,7 @@ DAG_1d_RTreeObject : DAGproxy
 	DAG_1d_RTreeObject
 	(/*(*/RTreeObject[]/*)*/ _rhs)
 	{
-		return (DAG_1d_RTreeObject)(new DAG_1d_RTreeObject(_rhs));
+		return new DAG_1d_RTreeObject(_rhs);
 	}
 			
 	/// <summary>
@@ -170,10 +170,10 @@ DAGclient_RetrospectDirectEngineDAG : DAGclient
 	// required type table and type transformer Factories
 	// 
     protected override DAGtypeFormatter newTypeFormatter()
-		{ return (DAGtypeFormatter)
+		{ return
 		new DAGtypeFormatter_RetrospectDirectEngineDAG(); }
 	protected override DAGtranslator newTypeTranslator()
-		{ return (DAGtranslator)
+		{ return
 		new DAGtranslator_RetrospectDirectEngineDAG(Types); }
 
 	//
@@ -214,59 +214,59 @@ CreateProxy(int _objid, int _wantTID){
 			break;
 
 		 case 1000: // RMetaSession
-			_proxy = new RMetaSession(_ref, (int)0); // 1-based
+			_proxy = new RMetaSession(_ref, 0); // 1-based
 			break;
 
 		 case 1013: // RSession
-			_proxy = new RSession(_ref, (int)0); // 1-based
+			_proxy = new RSession(_ref, 0); // 1-based
 			break;
 
 		 case 1174: // RObject
-			_proxy = new RObject(_ref, (int)0); // 1-based
+			_proxy = new RObject(_ref, 0); // 1-based
 			break;
 
 		 case 1208: // RClientInfo
-			_proxy = new RClientInfo(_ref, (int)0); // 1-based
+			_proxy = new RClientInfo(_ref, 0); // 1-based
 			break;
 
 		 case 1232: // RVolume
-			_proxy = new RVolume(_ref, (int)0); // 1-based
+			_proxy = new RVolume(_ref, 0); // 1-based
 			break;
 
 		 case 1246: // RExecutionUnit
-			_proxy = new RExecutionUnit(_ref, (int)0); // 1-based
+			_proxy = new RExecutionUnit(_ref, 0); // 1-based
 			break;
 
 		 case 1264: // RExecutionHistory
-			_proxy = new RExecutionHistory(_ref, (int)0); // 1-based
+			_proxy = new RExecutionHistory(_ref, 0); // 1-based
 			break;
 
 		 case 1279: // RTreeObject
-			_proxy = new RTreeObject(_ref, (int)0); // 1-based
+			_proxy = new RTreeObject(_ref, 0); // 1-based
 			break;
 
 		 case 1315: // RTreeNode
-			_proxy = new RTreeNode(_ref, (int)0); // 1-based
+			_proxy = new RTreeNode(_ref, 0); // 1-based
 			break;
 
 		 case 1337: // RTreeFolder
-			_proxy = new RTreeFolder(_ref, (int)0); // 1-based
+			_proxy = new RTreeFolder(_ref, 0); // 1-based
 			break;
 
 		 case 1343: // RTreeFile
-			_proxy = new RTreeFile(_ref, (int)0); // 1-based
+			_proxy = new RTreeFile(_ref, 0); // 1-based
 			break;
 
 		 case 1352: // RRestorePoint
-			_proxy = new RRestorePoint(_ref, (int)0); // 1-based
+			_proxy = new RRestorePoint(_ref, 0); // 1-based
 			break;
 
 		 case 1380: // RScript
-			_proxy = new RScript(_ref, (int)0); // 1-based
+			_proxy = new RScript(_ref, 0); // 1-based
 			break;
 
 		 case 1388: // RArchive
-			_proxy = new RArchive(_ref, (int)0); // 1-based
+			_proxy = new RArchive(_ref, 0); // 1-based
 			break;
 		}//switch
 

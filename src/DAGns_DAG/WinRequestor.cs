@@ -7,7 +7,6 @@ namespace DAGns_DAG
 	using System.Runtime.Remoting;
 	using System.Runtime.Remoting.Channels;
    
-   using DAGns_LIB;
 
 	// DAG clients make request to their current server
 	// 

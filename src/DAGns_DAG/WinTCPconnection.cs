@@ -6,7 +6,6 @@ using System.Net;
 using System.IO;
 using System.Net.Sockets;
 
-using DAGns_LIB;
 
 	// TCP connection to a remote endpoint, reading and writing whole packets
 	//

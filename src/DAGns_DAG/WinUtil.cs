@@ -2,7 +2,6 @@ namespace DAGns_DAG
 {
    using System;
    using System.Net;
-   using DAGns_LIB;
 
 	// a collection of small helper classes
 

@@ -38,7 +38,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			eClientPlatform _val;
 			eClientPlatform._decode(_deformatter.Decode_valresult_start(
-					(int) 0x4a0),
+					0x4a0),
 				out _val);
 			return _val;
 		}
@@ -90,7 +90,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_integer _val;
 			DAG_integer._decode(_deformatter.Decode_valresult_start(
-					(int) 0x02),
+					0x02),
 				out _val);
 			return (int)(Int64) _val;
 		} }
@@ -122,8 +122,8 @@ namespace DAGns_RetrospectDirectEngineDAG
 		DAGdeformatter_client _deformatter = _request.CallSync();
 		RVolume[] _val;
 		DAGvalueArrays._decode(_rhs._self.Client(),
-		  (DAGdeformatter)_deformatter.Decode_valresult_start(
-				(int) 0x4d0),
+		  _deformatter.Decode_valresult_start(
+				0x4d0),
 			out _val);
 		return _val;
 		}
@@ -137,7 +137,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 				DAGrequest _request = new DAGrequest(
 					_self.Client());
 				DAGvalueArrays._encode (
-				  (DAGformatter)_request.Formatter().Encode_put_start(
+				  _request.Formatter().Encode_put_start(
 					this),
 				_rhs);
 				_request.CallSync();
@@ -180,7 +180,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_integer _val;
 			DAG_integer._decode(_deformatter.Decode_valresult_start(
-					(int) 0x02),
+					0x02),
 				out _val);
 			return (int)(Int64) _val;
 		} }
@@ -206,8 +206,8 @@ namespace DAGns_RetrospectDirectEngineDAG
 		DAGdeformatter_client _deformatter = _request.CallSync();
 		RTreeNode[] _val;
 		DAGvalueArrays._decode(_rhs._self.Client(),
-		  (DAGdeformatter)_deformatter.Decode_valresult_start(
-				(int) 0x523),
+		  _deformatter.Decode_valresult_start(
+				0x523),
 			out _val);
 		return _val;
 		}
@@ -217,7 +217,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 				DAGrequest _request = new DAGrequest(
 					_self.Client());
 				DAGvalueArrays._encode (
-				  (DAGformatter)_request.Formatter().Encode_put_start(
+				  _request.Formatter().Encode_put_start(
 					this),
 				_rhs);
 				_request.CallSync();
@@ -259,7 +259,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_integer _val;
 			DAG_integer._decode(_deformatter.Decode_valresult_start(
-					(int) 0x02),
+					0x02),
 				out _val);
 			return (int)(Int64) _val;
 		} }
@@ -282,8 +282,8 @@ namespace DAGns_RetrospectDirectEngineDAG
 		DAGdeformatter_client _deformatter = _request.CallSync();
 		RObject[] _val;
 		DAGvalueArrays._decode(_rhs._self.Client(),
-		  (DAGdeformatter)_deformatter.Decode_valresult_start(
-				(int) 0x496),
+		  _deformatter.Decode_valresult_start(
+				0x496),
 			out _val);
 		return _val;
 		}
@@ -293,7 +293,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 				DAGrequest _request = new DAGrequest(
 					_self.Client());
 				DAGvalueArrays._encode (
-				  (DAGformatter)_request.Formatter().Encode_put_start(
+				  _request.Formatter().Encode_put_start(
 					this),
 				_rhs);
 				_request.CallSync();
@@ -330,7 +330,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_integer _val;
 			DAG_integer._decode(_deformatter.Decode_valresult_start(
-					(int) 0x02),
+					0x02),
 				out _val);
 			return (int)(Int64) _val;
 		} }
@@ -353,8 +353,8 @@ namespace DAGns_RetrospectDirectEngineDAG
 		DAGdeformatter_client _deformatter = _request.CallSync();
 		RExecutionUnit[] _val;
 		DAGvalueArrays._decode(_rhs._self.Client(),
-		  (DAGdeformatter)_deformatter.Decode_valresult_start(
-				(int) 0x4de),
+		  _deformatter.Decode_valresult_start(
+				0x4de),
 			out _val);
 		return _val;
 		}
@@ -364,7 +364,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 				DAGrequest _request = new DAGrequest(
 					_self.Client());
 				DAGvalueArrays._encode (
-				  (DAGformatter)_request.Formatter().Encode_put_start(
+				  _request.Formatter().Encode_put_start(
 					this),
 				_rhs);
 				_request.CallSync();
@@ -402,7 +402,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_integer _val;
 			DAG_integer._decode(_deformatter.Decode_valresult_start(
-					(int) 0x02),
+					0x02),
 				out _val);
 			return (int)(Int64) _val;
 		} }
@@ -429,8 +429,8 @@ namespace DAGns_RetrospectDirectEngineDAG
 		DAGdeformatter_client _deformatter = _request.CallSync();
 		RRestorePoint[] _val;
 		DAGvalueArrays._decode(_rhs._self.Client(),
-		  (DAGdeformatter)_deformatter.Decode_valresult_start(
-				(int) 0x548),
+		  _deformatter.Decode_valresult_start(
+				0x548),
 			out _val);
 		return _val;
 		}
@@ -440,7 +440,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 				DAGrequest _request = new DAGrequest(
 					_self.Client());
 				DAGvalueArrays._encode (
-				  (DAGformatter)_request.Formatter().Encode_put_start(
+				  _request.Formatter().Encode_put_start(
 					this),
 				_rhs);
 				_request.CallSync();
@@ -477,7 +477,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_integer _val;
 			DAG_integer._decode(_deformatter.Decode_valresult_start(
-					(int) 0x02),
+					0x02),
 				out _val);
 			return (int)(Int64) _val;
 		} }
@@ -500,8 +500,8 @@ namespace DAGns_RetrospectDirectEngineDAG
 		DAGdeformatter_client _deformatter = _request.CallSync();
 		RExecutionHistory[] _val;
 		DAGvalueArrays._decode(_rhs._self.Client(),
-		  (DAGdeformatter)_deformatter.Decode_valresult_start(
-				(int) 0x4f0),
+		  _deformatter.Decode_valresult_start(
+				0x4f0),
 			out _val);
 		return _val;
 		}
@@ -511,7 +511,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 				DAGrequest _request = new DAGrequest(
 					_self.Client());
 				DAGvalueArrays._encode (
-				  (DAGformatter)_request.Formatter().Encode_put_start(
+				  _request.Formatter().Encode_put_start(
 					this),
 				_rhs);
 				_request.CallSync();
@@ -548,7 +548,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_integer _val;
 			DAG_integer._decode(_deformatter.Decode_valresult_start(
-					(int) 0x02),
+					0x02),
 				out _val);
 			return (int)(Int64) _val;
 		} }
@@ -575,8 +575,8 @@ namespace DAGns_RetrospectDirectEngineDAG
 		DAGdeformatter_client _deformatter = _request.CallSync();
 		RTreeFolder[] _val;
 		DAGvalueArrays._decode(_rhs._self.Client(),
-		  (DAGdeformatter)_deformatter.Decode_valresult_start(
-				(int) 0x539),
+		  _deformatter.Decode_valresult_start(
+				0x539),
 			out _val);
 		return _val;
 		}
@@ -586,7 +586,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 				DAGrequest _request = new DAGrequest(
 					_self.Client());
 				DAGvalueArrays._encode (
-				  (DAGformatter)_request.Formatter().Encode_put_start(
+				  _request.Formatter().Encode_put_start(
 					this),
 				_rhs);
 				_request.CallSync();

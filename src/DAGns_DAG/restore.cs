@@ -379,7 +379,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_boolean _val;
 			DAG_boolean._decode(_deformatter.Decode_valresult_start(
-					(int) 0x01),
+					0x01),
 				out _val);
 			return _val;
 		}
@@ -432,7 +432,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_integer _val;
 			DAG_integer._decode(_deformatter.Decode_valresult_start(
-					(int) 0x02),
+					0x02),
 				out _val);
 			return _val;
 		}
@@ -478,7 +478,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_string _val;
 			DAG_string._decode(_deformatter.Decode_valresult_start(
-					(int) 0x05),
+					0x05),
 				out _val);
 			return _val;
 		}
@@ -519,7 +519,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_date _val;
 			DAG_date._decode(_deformatter.Decode_valresult_start(
-					(int) 0x06),
+					0x06),
 				out _val);
 			return _val;
 		}
@@ -560,7 +560,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_duration _val;
 			DAG_duration._decode(_deformatter.Decode_valresult_start(
-					(int) 0x07),
+					0x07),
 				out _val);
 			return _val;
 		}
@@ -604,7 +604,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 			DAGdeformatter_client _deformatter = _request.CallSync();
 			DAG_integer _val;
 			DAG_integer._decode(_deformatter.Decode_valresult_start(
-					(int) 0x02),
+					0x02),
 				out _val);
 			return (int)(Int64) _val;
 		} }
@@ -637,7 +637,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 		DAGdeformatter_client _deformatter = _request.CallSync();
 		DAG_string[] _val;
 		DAGbuiltinArrays._decode(_deformatter.Decode_valresult_start(
-				(int) 0x05),
+				0x05),
 			out _val);
 		return _val;
 		}

@@ -82,11 +82,11 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
     /// before calling _Set. Both directions therefore use DAGproperty_1d_DAG_string, and the value
     /// being assigned must be convertible to an array.
     /// </summary>
-    public DAGproperty_1d_DAG_string BackupSelectors { get { return (DAGproperty_1d_DAG_string)_BackupSelectors; } set { _BackupSelectors._Set((DAG_string[])value); } }
-    public DAGproperty_1d_DAG_string BackupScheduleDays { get { return (DAGproperty_1d_DAG_string)_BackupScheduleDays; } set { _BackupScheduleDays._Set((DAG_string[])value); } }
+    public DAGproperty_1d_DAG_string BackupSelectors { get { return _BackupSelectors; } set { _BackupSelectors._Set((DAG_string[])value); } }
+    public DAGproperty_1d_DAG_string BackupScheduleDays { get { return _BackupScheduleDays; } set { _BackupScheduleDays._Set((DAG_string[])value); } }
     public DAG_date BackupScheduleTime { get { return (DAG_date)_BackupScheduleTime; } set { _BackupScheduleTime._Set(value); } }
-    public DAGproperty_1d_DAG_string DupeSelectors { get { return (DAGproperty_1d_DAG_string)_DupeSelectors; } set { _DupeSelectors._Set((DAG_string[])value); } }
-    public DAGproperty_1d_DAG_string DupeScheduleDays { get { return (DAGproperty_1d_DAG_string)_DupeScheduleDays; } set { _DupeScheduleDays._Set((DAG_string[])value); } }
+    public DAGproperty_1d_DAG_string DupeSelectors { get { return _DupeSelectors; } set { _DupeSelectors._Set((DAG_string[])value); } }
+    public DAGproperty_1d_DAG_string DupeScheduleDays { get { return _DupeScheduleDays; } set { _DupeScheduleDays._Set((DAG_string[])value); } }
     public DAG_date DupeScheduleTime { get { return (DAG_date)_DupeScheduleTime; } set { _DupeScheduleTime._Set(value); } }
     public DAG_boolean AutomaticScheduled { get { return (DAG_boolean)_AutomaticScheduled; } set { _AutomaticScheduled._Set(value); } }
     public DAG_date LastBackup { get { return (DAG_date)_LastBackup; } set { _LastBackup._Set(value); } }
@@ -262,7 +262,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       _formatter.Encode_method_start(this,1051,0);
       DAGdeformatter_client _deformatter = _request.CallSync();
       RObject[] _retVal;
-      DAGvalueArrays._decode(_self.Client(),(DAGdeformatter)_deformatter.Decode_valresult_start(1174),out _retVal);
+      DAGvalueArrays._decode(_self.Client(),_deformatter.Decode_valresult_start(1174),out _retVal);
       return _retVal;
     }
 
@@ -300,7 +300,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       _formatter.Encode_method_start(this,1060,0);
       DAGdeformatter_client _deformatter = _request.CallSync();
       RVolume[] _retVal;
-      DAGvalueArrays._decode(_self.Client(),(DAGdeformatter)_deformatter.Decode_valresult_start(1232),out _retVal);
+      DAGvalueArrays._decode(_self.Client(),_deformatter.Decode_valresult_start(1232),out _retVal);
       return _retVal;
     }
 
@@ -310,7 +310,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       _formatter.Encode_method_start(this,1062,0);
       DAGdeformatter_client _deformatter = _request.CallSync();
       RVolume[] _retVal;
-      DAGvalueArrays._decode(_self.Client(),(DAGdeformatter)_deformatter.Decode_valresult_start(1232),out _retVal);
+      DAGvalueArrays._decode(_self.Client(),_deformatter.Decode_valresult_start(1232),out _retVal);
       return _retVal;
     }
 
@@ -320,7 +320,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       _formatter.Encode_method_start(this,1067,0);
       DAGdeformatter_client _deformatter = _request.CallSync();
       RVolume[] _retVal;
-      DAGvalueArrays._decode(_self.Client(),(DAGdeformatter)_deformatter.Decode_valresult_start(1232),out _retVal);
+      DAGvalueArrays._decode(_self.Client(),_deformatter.Decode_valresult_start(1232),out _retVal);
       return _retVal;
     }
 
@@ -330,7 +330,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       _formatter.Encode_method_start(this,1069,0);
       DAGdeformatter_client _deformatter = _request.CallSync();
       RVolume[] _retVal;
-      DAGvalueArrays._decode(_self.Client(),(DAGdeformatter)_deformatter.Decode_valresult_start(1232),out _retVal);
+      DAGvalueArrays._decode(_self.Client(),_deformatter.Decode_valresult_start(1232),out _retVal);
       return _retVal;
     }
 
@@ -348,8 +348,8 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       // RVolume[] and sent by value. If _value is null, the wrapper is sent as a reference
       // argument at the same index instead. For example, a wrapper built from GetBackupSources'
       // result takes the by-value branch.
-      if (sources._value != null) DAGvalueArrays._encode((DAGformatter)_formatter.Encode_valarg_start(0),((RVolume[])new DAG_1d_RVolume((RVolume[])sources._value))); else _formatter.Encode_refarg(sources,0);
-      if (destinations._value != null) DAGvalueArrays._encode((DAGformatter)_formatter.Encode_valarg_start(1),((RVolume[])new DAG_1d_RVolume((RVolume[])destinations._value))); else _formatter.Encode_refarg(destinations,1);
+      if (sources._value != null) DAGvalueArrays._encode(_formatter.Encode_valarg_start(0),(RVolume[])sources._value); else _formatter.Encode_refarg(sources,0);
+      if (destinations._value != null) DAGvalueArrays._encode(_formatter.Encode_valarg_start(1),(RVolume[])destinations._value); else _formatter.Encode_refarg(destinations,1);
       DAGbuiltinArrays._encode(_formatter.Encode_valarg_start(2),selectors);
       DAGbuiltinArrays._encode(_formatter.Encode_valarg_start(3),scheduleDays);
       DAG_date._encode(_formatter.Encode_valarg_start(4),scheduleTime);
@@ -368,8 +368,8 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       DAGrequest _request = new DAGrequest(_self.Client());
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this,1081,6);
-      if (sources._value != null) DAGvalueArrays._encode((DAGformatter)_formatter.Encode_valarg_start(0),((RVolume[])new DAG_1d_RVolume((RVolume[])sources._value))); else _formatter.Encode_refarg(sources,0);
-      if (destinations._value != null) DAGvalueArrays._encode((DAGformatter)_formatter.Encode_valarg_start(1),((RVolume[])new DAG_1d_RVolume((RVolume[])destinations._value))); else _formatter.Encode_refarg(destinations,1);
+      if (sources._value != null) DAGvalueArrays._encode(_formatter.Encode_valarg_start(0),(RVolume[])sources._value); else _formatter.Encode_refarg(sources,0);
+      if (destinations._value != null) DAGvalueArrays._encode(_formatter.Encode_valarg_start(1),(RVolume[])destinations._value); else _formatter.Encode_refarg(destinations,1);
       DAG_boolean._encode(_formatter.Encode_valarg_start(2),copyToNewFolder);
       DAGbuiltinArrays._encode(_formatter.Encode_valarg_start(3),selectors);
       DAGbuiltinArrays._encode(_formatter.Encode_valarg_start(4),scheduleDays);
@@ -400,7 +400,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       _formatter.Encode_method_start(this,1093,0);
       DAGdeformatter_client _deformatter = _request.CallSync();
       RExecutionUnit[] _retVal;
-      DAGvalueArrays._decode(_self.Client(),(DAGdeformatter)_deformatter.Decode_valresult_start(1246),out _retVal);
+      DAGvalueArrays._decode(_self.Client(),_deformatter.Decode_valresult_start(1246),out _retVal);
       return _retVal;
     }
 
@@ -450,7 +450,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       DAG_string._encode(_formatter.Encode_valarg_start(0),client);
       DAGdeformatter_client _deformatter = _request.CallSync();
       RRestorePoint[] _retVal;
-      DAGvalueArrays._decode(_self.Client(),(DAGdeformatter)_deformatter.Decode_valresult_start(1352),out _retVal);
+      DAGvalueArrays._decode(_self.Client(),_deformatter.Decode_valresult_start(1352),out _retVal);
       return _retVal;
     }
 
@@ -477,7 +477,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       DAGrequest _request = new DAGrequest(_self.Client());
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this,1111,1);
-      if (rpts._value != null) DAGvalueArrays._encode((DAGformatter)_formatter.Encode_valarg_start(0),((RRestorePoint[])new DAG_1d_RRestorePoint((RRestorePoint[])rpts._value))); else _formatter.Encode_refarg(rpts,0);
+      if (rpts._value != null) DAGvalueArrays._encode(_formatter.Encode_valarg_start(0),(RRestorePoint[])rpts._value); else _formatter.Encode_refarg(rpts,0);
       _request.CallVoid();
     }
 
@@ -520,7 +520,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       DAG_integer._encode(_formatter.Encode_valarg_start(0),numDays);
       DAGdeformatter_client _deformatter = _request.CallSync();
       RExecutionHistory[] _retVal;
-      DAGvalueArrays._decode(_self.Client(),(DAGdeformatter)_deformatter.Decode_valresult_start(1264),out _retVal);
+      DAGvalueArrays._decode(_self.Client(),_deformatter.Decode_valresult_start(1264),out _retVal);
       return _retVal;
     }
 
@@ -769,7 +769,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       _formatter.Encode_method_start(this,1180,0);
       DAGdeformatter_client _deformatter = _request.CallSync();
       RObject[] _retVal;
-      DAGvalueArrays._decode(_self.Client(),(DAGdeformatter)_deformatter.Decode_valresult_start(1174),out _retVal);
+      DAGvalueArrays._decode(_self.Client(),_deformatter.Decode_valresult_start(1174),out _retVal);
       return _retVal;
     }
   }

@@ -6,7 +6,6 @@
  * used. _Set(RClientInfo) encodes an assignment of another proxy to this one and sends it as a
  * single request.
  */
-#pragma warning disable 108, 114, 109104
 
 namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
 {

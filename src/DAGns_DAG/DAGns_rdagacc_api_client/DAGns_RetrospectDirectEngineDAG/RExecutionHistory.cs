@@ -3,7 +3,6 @@
  * disk-full flag. Each value is exposed through a property wrapper bound to _self, read by cast
  * and written through the wrapper's _Set.
  */
-#pragma warning disable 108, 114, 109104
 
 namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
 {

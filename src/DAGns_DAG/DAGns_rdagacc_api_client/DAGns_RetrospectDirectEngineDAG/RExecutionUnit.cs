@@ -5,7 +5,6 @@
  * two remote calls. Stop sends its request and decodes nothing, while GetExecutionType waits for
  * the reply and decodes an ExecutionType from it.
  */
-#pragma warning disable 108, 114, 109104
 
 namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
 {

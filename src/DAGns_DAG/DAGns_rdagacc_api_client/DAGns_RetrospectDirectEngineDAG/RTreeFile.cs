@@ -2,7 +2,6 @@
  * File node in the tree that adds size, modification date, a conflict flag, and the conflict size
  * and date to RTreeNode's properties, plus a Rename call with a boolean result.
  */
-#pragma warning disable 108, 114, 109104
 
 namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
 {

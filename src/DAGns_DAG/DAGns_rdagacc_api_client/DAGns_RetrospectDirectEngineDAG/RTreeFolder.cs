@@ -2,7 +2,6 @@
  * Folder node in the file tree that adds partial, system and conflict flags to RTreeNode's
  * properties and lists its children through GetChildNodes.
  */
-#pragma warning disable 108, 114, 109104
 
 namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
 {

@@ -4,7 +4,6 @@
  * GetTree returns an RTreeObject and GetParent another RTreeNode, both as resolved object
  * references.
  */
-#pragma warning disable 108, 114, 109104
 
 namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
 {

@@ -6,7 +6,6 @@
  * RTreeFolder proxies. Array results are decoded with the number that matches the element class's
  * default type ID.
  */
-#pragma warning disable 108, 114, 109104
 
 namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
 {

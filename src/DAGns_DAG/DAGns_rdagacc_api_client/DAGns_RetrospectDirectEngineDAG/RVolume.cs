@@ -3,7 +3,6 @@
  * with each value held in a property wrapper bound to _self. Reads cast a wrapper to its value
  * type and writes forward to the wrapper's _Set, so the proxy caches nothing.
  */
-#pragma warning disable 108, 114, 109104
 
 namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG
 {
