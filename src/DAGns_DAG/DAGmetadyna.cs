@@ -172,12 +172,12 @@ namespace DAGns_DAG
             // children, so both sides must number built-in types alike. When nothing matches,
             // _exists and _dimensions keep their earlier values, no mapping is added, and only the
             // name is set.
-            DAGdyn_primitive dyump	= ns.FindPrimitive(tid);
-            if (dyump != null)
+            DAGdyn_primitive dyprim	= ns.FindPrimitive(tid);
+            if (dyprim != null)
             {
                 builtin._exists = true;
-                builtin._dimensions = dyump.Dimensions();
-                addTypeMapping(tid, dyump.TypeID());
+                builtin._dimensions = dyprim.Dimensions();
+                addTypeMapping(tid, dyprim.TypeID());
             }
             builtin._name = name;
         }

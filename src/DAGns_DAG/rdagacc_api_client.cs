@@ -110,8 +110,8 @@ namespace DAGns_RetrospectDirectEngineDAG
 		}
 
 		/// <summary>
-		/// Fetches the whole array in one get. The deformatter is cast to DAGdeformatter for
-		/// DAGvalueArrays, which decodes with the client and code 0x4d0.
+		/// Fetches the whole array in one get. DAGvalueArrays decodes it with the client and code
+		/// 0x4d0.
 		/// </summary>
 		public static implicit operator RVolume[](
 			DAG_1d_RVolume _rhs) {
@@ -129,7 +129,7 @@ namespace DAGns_RetrospectDirectEngineDAG
 		}
 		/// <summary>
 		/// Whole-array write from plain RVolume proxies: a local proxy keeps the array, while a
-		/// bound one sends one put encoded by DAGvalueArrays after a cast to DAGformatter.
+		/// bound one sends one put encoded by DAGvalueArrays.
 		/// </summary>
 		public void _Set(RVolume[] _rhs) {
 			if (_value != null) _value = _rhs;

@@ -344,8 +344,7 @@ namespace DAGns_DAG.DAGns_rdagacc_api_client.DAGns_RetrospectDirectEngineDAG {
       DAGrequest _request = new DAGrequest(_self.Client());
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this,1074,5);
-      // If a volume wrapper's _value holds an array, that array is rewrapped, converted back to
-      // RVolume[] and sent by value. If _value is null, the wrapper is sent as a reference
+      // If a volume wrapper's _value holds an array, that array is sent by value. If _value is null, the wrapper is sent as a reference
       // argument at the same index instead. For example, a wrapper built from GetBackupSources'
       // result takes the by-value branch.
       if (sources._value != null) DAGvalueArrays._encode(_formatter.Encode_valarg_start(0),(RVolume[])sources._value); else _formatter.Encode_refarg(sources,0);
