@@ -267,9 +267,7 @@ namespace restore
 
                 session.SetPassword(clientName, sessToken, newPword);
 
-                sessToken = session.GetSessToken(clientName, newPword);
-                if (sessToken == "empty")
-                    sessToken = String.Empty;
+                sessToken = GetSessToken(clientName, newPword);
             }
             catch (Exception ex)
             {

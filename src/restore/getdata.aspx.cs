@@ -49,16 +49,7 @@ namespace restore
 			{
 				cult = "";
 			}
-			try
-			{
-				Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(cult);
-				Thread.CurrentThread.CurrentUICulture = new CultureInfo(cult);
-			}
-			catch(CultureNotFoundException)
-			{
-				// a language the server doesn't know falls back to the invariant culture
-				Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
-			}
+			util.SetCulture(cult);
 
 			rmloc = new System.Resources.ResourceManager(typeof(WebForm1));
 			rm = new ResourceManager("restore.dontTrans", Assembly.GetExecutingAssembly());

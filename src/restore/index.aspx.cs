@@ -41,16 +41,7 @@ namespace restore
 				(this.Context.Request.UserLanguages.Length>0))
 			{
 				string cult = this.Context.Request.UserLanguages[0];
-				try
-				{
-					Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(cult);
-					Thread.CurrentThread.CurrentUICulture = new CultureInfo(cult);
-				}
-				catch(CultureNotFoundException)
-				{
-					// a language the server doesn't know falls back to the invariant culture
-					Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
-				}
+				util.SetCulture(cult);
 			}
 
 			rmloc = new System.Resources.ResourceManager(typeof(WebForm1));

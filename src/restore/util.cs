@@ -4,6 +4,8 @@ using System.Resources;
 using Microsoft.Win32;
 using System.Reflection;
 using System.Text;
+using System.Threading;
+using System.Globalization;
 
 namespace restore
 {
@@ -128,6 +130,23 @@ namespace restore
 		// messages for the UI
 		private string itemFmt;
 		private string fldrFmt;
+
+		/// <summary>
+		// Set the request thread's cultures to the browser's language; a language the server
+		// doesn't know falls back to the invariant culture
+		/// <summary>
+		public static void SetCulture(string cult)
+		{
+			try
+			{
+				Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(cult);
+				Thread.CurrentThread.CurrentUICulture = new CultureInfo(cult);
+			}
+			catch(CultureNotFoundException)
+			{
+				Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+			}
+		}
 
 		/// <summary>
 		// Constructor
