@@ -668,11 +668,9 @@ namespace restore
 		/// <summary>
 		// Format the selected items text
 		/// <summary>
-		private string getSelectedStatus()
+		private string getSelectedStatus(int n)
 		{
 			string s = "";
-
-			int n = Sources.CountSelected();
 
 			if(n == 0)
 				s = rmloc.GetString("items-selected-none");
@@ -923,13 +921,13 @@ namespace restore
 				{
 					Sources.SetSelect( s, true );
 					valid = Sources.numselected > 0;
-					cont = getSelectedStatus();
+					cont = getSelectedStatus(Sources.numselected);
 				}
 				else if((s = getParam(kUnselectNodeParam)) != String.Empty)
 				{
 					Sources.SetSelect( s, false );
 					valid = Sources.numselected > 0;
-					cont = getSelectedStatus();
+					cont = getSelectedStatus(Sources.numselected);
 				}
 				else if(getParam(kActionParam) == kFindParam)
 				{
@@ -1009,7 +1007,7 @@ namespace restore
 
 					p2 = string.Format(
 						rm.GetString("files-items-checked-fmt"),
-						getSelectedStatus() );
+						getSelectedStatus(Sources.CountSelected()) );
 	
 					cont = string.Format(
 						rm.GetString("files-fmt"),
